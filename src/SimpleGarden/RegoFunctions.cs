@@ -219,7 +219,7 @@ namespace SimpleGarden
                         frmRegistration frmReg = new frmRegistration(PassRegKeyDisplayed);
                         frmReg.ShowDialog();
 
-                        RegoKeyReturn = frmReg.frmRegoReturn;
+                        RegoKeyReturn = frmRego.frmRegoReturn;
 
                         if (RegoKeyReturn == Calculate_Registration_Access_Key(PassRegKeyDisplayed))
                         {

@@ -328,7 +328,8 @@ namespace SimpleGarden
 
 
             frmRegistration x = new frmRegistration(regkey);
-            response = x.ShowDialog().ToString();
+            x.ShowDialog();
+            response = frmRego.frmRegoReturn;
             if (response == RegoFunctions.Calculate_Registration_Access_Key(regkey))
             {
                 RegoFunctions.Save_Settings_Access_Key(response);

@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SimpleGarden;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SimpleGarden.Tests
+{
+    /// <summary>
+    /// Runs each test on one UI thread, starts the program as a new user, answers its dialogs and
+    /// reaches the screens' own controls and handlers.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
+        static readonly string firstWebSite = GeneralModules.glbDefaultWebSite;
+        static Exception answerError;
+
+        /// <summary>The texts of the message boxes shown, in order; each is answered with MessageAnswer.</summary>
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult MessageAnswer = DialogResult.OK;
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => Answer();
+                timer.Start();
+                foreach (Action action in work.GetConsumingEnumerable()) action();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action test)
+        {
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try { test(); } catch (Exception e) { error = e; }
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                answers.Clear();
+                done.Set();
+            });
+            done.Wait();
+            error = error ?? answerError;
+            answerError = null;
+            if (error != null) ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+        }
+
+        /// <summary>Answers the next dialog of type T with the given action, from inside its modal loop.</summary>
+        public static void When<T>(Action<T> answer) where T : Form
+        {
+            answers.Add(form =>
+            {
+                if (!(form is T)) return false;
+                answer((T)form);
+                return true;
+            });
+        }
+
+        /// <summary>Answers the next file or folder dialog as a user who picks that path and presses its OK button.</summary>
+        public static void ChooseFile(string path)
+        {
+            answers.Add(form =>
+            {
+                object dialog = form.GetType().GetField("owner", Members)?.GetValue(form);
+                if (dialog is FileDialog)
+                {
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                    dialog.GetType().GetMethod("OnClickOpenSaveButton", Members).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    return true;
+                }
+                if (dialog is FolderBrowserDialog folderDialog)
+                {
+                    folderDialog.SelectedPath = path;
+                    form.DialogResult = DialogResult.OK;
+                    return true;
+                }
+                return false;
+            });
+        }
+
+        static void Answer()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                try
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add(Get<string>(form, "msgbox_text"));
+                        form.DialogResult = MessageAnswer;
+                    }
+                    else
+                    {
+                        Func<Form, bool> answer = answers.FirstOrDefault(a => a(form));
+                        if (answer != null) answers.Remove(answer);
+                    }
+                }
+                catch (Exception e)
+                {
+                    answerError = answerError ?? e;
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new user's first start: no data folder, no settings, then the main menu as Program.Main
+        /// shows it.
+        /// </summary>
+        public static frmMenu Start()
+        {
+            try { DataBase.con.Close(); } catch { }
+            if (Directory.Exists(DataBase.DataPath)) Directory.Delete(DataBase.DataPath, true);
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Simple Applications", false);
+            GeneralModules.glbPropertyId = "";
+            GeneralModules.glbPropertyAddress = "";
+            GeneralModules.glbDefaultFolder = "";
+            GeneralModules.glbDefaultWebSite = firstWebSite;
+            Messages.Clear();
+            MessageAnswer = DialogResult.OK;
+            frmMenu menu = new frmMenu();
+            menu.Show();
+            return menu;
+        }
+
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            return form;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        /// <summary>Calls a screen's own handler; with no arguments it gets (null, EventArgs.Empty).</summary>
+        public static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, Members).Invoke(owner, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        public static void Click(object owner, string button)
+        {
+            object control = owner.GetType().GetField(button, Members).GetValue(owner);
+            if (control is ToolStripItem item) item.PerformClick(); else ((Button)control).PerformClick();
+        }
+
+        public static void Type(object owner, string textBox, string text)
+        {
+            Get<TextBox>(owner, textBox).Text = text;
+        }
+
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (SQLiteCommand cmd = DataBase.con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@" + i, values[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public static long Count(string sql, params object[] values)
+        {
+            return Convert.ToInt64(Scalar(sql, values));
+        }
+
+        /// <summary>A picture of one colour, saved as a .jpg file.</summary>
+        public static string PictureFile(int width, int height, Color colour)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sg" + Guid.NewGuid().ToString("N") + ".jpg");
+            using (Bitmap bitmap = new Bitmap(width, height))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(colour);
+                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return file;
+        }
+
+        public static Image StoredPicture(string sql, params object[] values)
+        {
+            return Image.FromStream(new MemoryStream((byte[])Scalar(sql, values)));
+        }
+    }
+}
