@@ -51,12 +51,13 @@ namespace SimpleGarden
 
         private void btnPaste_Click(object sender, EventArgs e)
         {
-            if (!Clipboard.ContainsImage())
+            Image pasted = Clipboard.GetImage();
+            if (pasted == null)
             {
                 Finish("9");
                 return;
             }
-            passPictureBox.Image = Clipboard.GetImage();
+            passPictureBox.Image = pasted;
             Finish("2");
         }
 

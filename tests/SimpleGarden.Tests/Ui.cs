@@ -24,7 +24,7 @@ namespace SimpleGarden.Tests
     {
         const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-        static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
+        static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         static readonly string firstWebSite = GeneralModules.glbDefaultWebSite;
         static Exception answerError;
 
@@ -57,7 +57,7 @@ namespace SimpleGarden.Tests
                 answers.Clear();
                 done.Set();
             });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("The screens did not give the test back within a minute");
             error = error ?? answerError;
             answerError = null;
             if (error != null) ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
@@ -66,58 +66,60 @@ namespace SimpleGarden.Tests
         /// <summary>Answers the next dialog of type T with the given action, from inside its modal loop.</summary>
         public static void When<T>(Action<T> answer) where T : Form
         {
-            answers.Add(form =>
-            {
-                if (!(form is T)) return false;
-                answer((T)form);
-                return true;
-            });
+            answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(form => form is T, form => answer((T)form)));
         }
 
-        /// <summary>Answers the next file or folder dialog as a user who picks that path and presses its OK button.</summary>
+        /// <summary>
+        /// Answers the next file or folder dialog as a user who picks that path and presses its OK
+        /// button; with no path, as one who cancels it.
+        /// </summary>
         public static void ChooseFile(string path)
         {
-            answers.Add(form =>
+            answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(form => form.GetType().Name == "DialogForm", form =>
             {
-                object dialog = form.GetType().GetField("owner", Members)?.GetValue(form);
-                if (dialog is FileDialog)
+                object dialog = Get<object>(form, "owner");
+                if (path == null)
                 {
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                    dialog.GetType().GetMethod("OnClickOpenSaveButton", Members).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    return true;
+                    form.DialogResult = DialogResult.Cancel;
+                    return;
                 }
                 if (dialog is FolderBrowserDialog folderDialog)
                 {
                     folderDialog.SelectedPath = path;
                     form.DialogResult = DialogResult.OK;
-                    return true;
+                    return;
                 }
-                return false;
-            });
+                // As a user would, the dialog is left to show its folder first: Mono's file dialog
+                // makes its thumbnails on another thread and hangs if it is closed meanwhile.
+                for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Members).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }));
         }
 
+        /// <summary>
+        /// Runs on the UI thread's timer. A dialog's answer is posted to its own message loop, so
+        /// that a dialog that it opens in turn is answered too.
+        /// </summary>
         static void Answer()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
             {
-                try
+                if (form.GetType().Name == "MessageBoxForm")
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        Messages.Add(Get<string>(form, "msgbox_text"));
-                        form.DialogResult = MessageAnswer;
-                    }
-                    else
-                    {
-                        Func<Form, bool> answer = answers.FirstOrDefault(a => a(form));
-                        if (answer != null) answers.Remove(answer);
-                    }
+                    Messages.Add(Get<string>(form, "msgbox_text"));
+                    form.DialogResult = MessageAnswer;
+                    continue;
                 }
-                catch (Exception e)
+                int index = answers.FindIndex(a => a.Key(form));
+                if (index < 0) continue;
+                Action<Form> answer = answers[index].Value;
+                answers.RemoveAt(index);
+                form.BeginInvoke((Action)(() =>
                 {
-                    answerError = answerError ?? e;
-                    form.Close();
-                }
+                    try { answer(form); }
+                    catch (Exception e) { answerError = answerError ?? e; form.Close(); }
+                }));
             }
         }
 
@@ -149,7 +151,9 @@ namespace SimpleGarden.Tests
 
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, Members) == null) type = type.BaseType;
+            return (T)type.GetField(name, Members).GetValue(owner);
         }
 
         /// <summary>Calls a screen's own handler; with no arguments it gets (null, EventArgs.Empty).</summary>
@@ -160,7 +164,7 @@ namespace SimpleGarden.Tests
 
         public static void Click(object owner, string button)
         {
-            object control = owner.GetType().GetField(button, Members).GetValue(owner);
+            object control = Get<object>(owner, button);
             if (control is ToolStripItem item) item.PerformClick(); else ((Button)control).PerformClick();
         }
 
