@@ -54,7 +54,10 @@ namespace SimpleGarden.Tests
             {
                 try { test(); } catch (Exception e) { error = e; }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                // Takes up the quit that Application.Exit leaves for the next message loop.
+                Application.DoEvents();
                 answers.Clear();
+                MessageAnswer = DialogResult.OK;
                 done.Set();
             });
             if (!done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("The screens did not give the test back within a minute");
@@ -124,20 +127,21 @@ namespace SimpleGarden.Tests
         }
 
         /// <summary>
-        /// A new user's first start: no data folder, no settings, then the main menu as Program.Main
-        /// shows it.
+        /// A new user's first start: no data folder, no settings but the registration keys given,
+        /// then the main menu as Program.Main shows it.
         /// </summary>
-        public static frmMenu Start()
+        public static frmMenu Start(string regoKey = null, string accessKey = null)
         {
             try { DataBase.con.Close(); } catch { }
             if (Directory.Exists(DataBase.DataPath)) Directory.Delete(DataBase.DataPath, true);
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Simple Applications", false);
+            if (regoKey != null) GeneralModules.SaveSetting("SimpleGarden", "RegoKey", regoKey);
+            if (accessKey != null) GeneralModules.SaveSetting("SimpleGarden", "AccessKey", accessKey);
             GeneralModules.glbPropertyId = "";
             GeneralModules.glbPropertyAddress = "";
             GeneralModules.glbDefaultFolder = "";
             GeneralModules.glbDefaultWebSite = firstWebSite;
             Messages.Clear();
-            MessageAnswer = DialogResult.OK;
             frmMenu menu = new frmMenu();
             menu.Show();
             return menu;
