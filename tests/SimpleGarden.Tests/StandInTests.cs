@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using SimpleGarden;
@@ -34,6 +35,20 @@ namespace SimpleGarden.Tests
             Assert.Contains("TargetPath=" + Application.ExecutablePath.ToLower(), shortcut);
             Assert.Contains("Description=Simple Garden", shortcut);
             Assert.Equal("Shortcut has been created on the desktop", Assert.Single(Ui.Messages));
+        });
+    
+        [Fact]
+        public void PrintScreenPrintsTheMenuOnALandscapePage() => Ui.Run(() =>
+        {
+            frmMenu menu = Ui.Start();
+            PreviewPrintController pages = new PreviewPrintController();
+            PrintDocument printDocument = Ui.Get<PrintDocument>(menu, "printDocument");
+            printDocument.PrintController = pages;
+
+            Ui.Click(menu, "printScreenToolStripMenuItem");
+
+            Assert.Single(pages.GetPreviewPageInfo());
+            Assert.True(printDocument.DefaultPageSettings.Landscape);
         });
     }
 }

@@ -204,6 +204,15 @@ namespace SimpleGarden.Tests
             return file;
         }
 
+        public static byte[] PictureBytes(int width, int height)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new Bitmap(width, height).Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
         public static Image StoredPicture(string sql, params object[] values)
         {
             return Image.FromStream(new MemoryStream((byte[])Scalar(sql, values)));
