@@ -19,7 +19,7 @@ namespace SimpleGarden.Tests
         public void MenuPictureLoadedDeletedAndRotatedIsStoredAtOnce() => Ui.Run(() =>
         {
             frmMenu menu = Ui.Start();
-            GeneralModules.glbDefaultFolder = System.IO.Path.GetTempPath();
+            GeneralModules.glbDefaultFolder = Ui.PictureFolder;
             Ui.ChooseFile(Ui.PictureFile(40, 20, Color.Green));
 
             Assert.Equal("1", ChooseOption(menu, "picMenu_Click_1", "btnLoad"));

@@ -80,6 +80,9 @@ namespace SimpleGarden.Tests
         {
             answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(form => form.GetType().Name == "DialogForm", form =>
             {
+                // As a user would, the dialog is left to show its folder first: Mono's file dialog
+                // makes its thumbnails on another thread and hangs if it is closed meanwhile.
+                for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
                 object dialog = Get<object>(form, "owner");
                 if (path == null)
                 {
@@ -92,9 +95,6 @@ namespace SimpleGarden.Tests
                     form.DialogResult = DialogResult.OK;
                     return;
                 }
-                // As a user would, the dialog is left to show its folder first: Mono's file dialog
-                // makes its thumbnails on another thread and hangs if it is closed meanwhile.
-                for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Members).Invoke(dialog, new object[] { null, EventArgs.Empty });
             }));
@@ -192,10 +192,13 @@ namespace SimpleGarden.Tests
             return Convert.ToInt64(Scalar(sql, values));
         }
 
-        /// <summary>A picture of one colour, saved as a .jpg file.</summary>
+        /// <summary>The user's picture folder, in the fresh HOME of this run.</summary>
+        public static readonly string PictureFolder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Pictures")).FullName;
+
+        /// <summary>A picture of one colour, saved as a .jpg file in PictureFolder.</summary>
         public static string PictureFile(int width, int height, Color colour)
         {
-            string file = Path.Combine(Path.GetTempPath(), "sg" + Guid.NewGuid().ToString("N") + ".jpg");
+            string file = Path.Combine(PictureFolder, Guid.NewGuid().ToString("N") + ".jpg");
             using (Bitmap bitmap = new Bitmap(width, height))
             {
                 using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(colour);
