@@ -92,6 +92,8 @@ namespace SimpleGarden
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            // Landscape, as Print Screen prints, leaves room for the report's widest lines.
+            printDocument.DefaultPageSettings.Landscape = true;
             printLine = 0;
             printDocument.Print();
         }

@@ -61,7 +61,8 @@ namespace SimpleGarden.Tests
 
             Ui.Click(reports, "btnPrint");
 
-            Assert.Equal(3, pages.GetPreviewPageInfo().Length);
+            Assert.True(pages.GetPreviewPageInfo().Length > 1);
+            Assert.Equal(Ui.Get<TextBox>(reports, "txtReport").Lines.Length, Ui.Get<int>(reports, "printLine"));
         });
     }
 }
