@@ -86,7 +86,7 @@ namespace SimpleGarden.Tests
             Ui.Click(Ui.Show(new BedForm()), "helpToolStripMenuItem");
             Ui.Click(Ui.Show(new frmPlantDtls(null)), "helpToolStripMenuItem");
 
-            System.Threading.Thread.Sleep(500);
+            for (int wait = 0; wait < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 3); wait++) System.Threading.Thread.Sleep(100);
             string chm = Path.GetFullPath(DataBase.DataPath.Replace('\\', '/') + "/SimpleGarden.chm");
             Assert.Equal(new[] { chm, chm, chm }, File.ReadAllLines(opened));
             Assert.Empty(Ui.Messages);
