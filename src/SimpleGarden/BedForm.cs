@@ -89,11 +89,10 @@ namespace SimpleGarden
         }
         private void DisplayBed()
         {
-            // Only BedId is filtered here. If several rows match, the fields from the last row
-            // read stay on screen.
             SQLiteCommand cmd = DataBase.con.CreateCommand();
-            cmd.CommandText = "SELECT * FROM Beds where BedId = @BedId";
+            cmd.CommandText = "SELECT * FROM Beds where BedId = @BedId and PropertyId = @PropertyId";
             cmd.Parameters.AddWithValue("@BedId", txtBedId.Text.Trim());
+            cmd.Parameters.AddWithValue("@PropertyId", txtPropertyId.Text);
             SQLiteDataReader reader = cmd.ExecuteReader();
             string passNo = "";
             while (reader.Read())
@@ -130,8 +129,9 @@ namespace SimpleGarden
         private void LoadImagesToScreen(string passNumber, ref PictureBox passPictureBox)
         {
             SQLiteCommand cmd = DataBase.con.CreateCommand();
-            cmd.CommandText = "SELECT Picture FROM BedPictures where (BedId = @BedId and PictureNo = @PictureNo)";
+            cmd.CommandText = "SELECT Picture FROM BedPictures where (BedId = @BedId and PropertyId = @PropertyId and PictureNo = @PictureNo)";
             cmd.Parameters.AddWithValue("@BedId", txtBedId.Text.Trim());
+            cmd.Parameters.AddWithValue("@PropertyId", txtPropertyId.Text);
             cmd.Parameters.AddWithValue("@PictureNo", passNumber);
             byte[] res = (byte[])cmd.ExecuteScalar();
             // No row gives null and clears the box. A zero-length blob leaves whatever image the
@@ -241,7 +241,7 @@ namespace SimpleGarden
                     ",  Shape = @Shape" +
                     ",  Watering = @Watering" +
                     ",  DefaultPictureNo = @DefaultPictureNo" +
-                    " " + "where BedId = @BedId", DataBase.con);
+                    " " + "where BedId = @BedId and PropertyId = @PropertyId", DataBase.con);
                 cmdUpdate.Parameters.AddWithValue("@PropertyId", txtPropertyId.Text);
                 cmdUpdate.Parameters.AddWithValue("@BedId", txtBedId.Text.Trim());
                 cmdUpdate.Parameters.AddWithValue("@Description", txtDescription.Text.Trim());
@@ -601,7 +601,10 @@ namespace SimpleGarden
         private void btnSaveExit_Click(object sender, EventArgs e)
         {
             txtBedId.Enabled = true;
-            SaveBed();
+            if (txtBedId.Text.Trim() != "")
+            {
+                SaveBed();
+            }
             ClearScreenContents();
             txtCloneFrom.Text = "";
             CloneMode = "0";

@@ -90,6 +90,40 @@ namespace SimpleGarden.Tests
         });
 
         [Fact]
+        public void ABedIdThatAnotherPropertyAlsoHasIsShownAndSavedUnderTheDefaultPropertyOnly() => Ui.Run(() =>
+        {
+            Ui.Start();
+            Ui.Scalar("INSERT INTO Properties (PropertyId, Address) VALUES (2, 'Second')");
+            Ui.Scalar("INSERT INTO Beds (PropertyId, BedId, Description) VALUES (2, 'Front-1', 'Other garden')");
+            Ui.Scalar("INSERT INTO BedPictures (PropertyId, BedId, PictureNo, Picture) VALUES (2, 'Front-1', 5, @0)", Ui.PictureBytes(30, 20));
+            BedForm bed = Ui.Show(new BedForm());
+            ListBox beds = Ui.Get<ListBox>(bed, "lstExistingBeds");
+            Assert.Single(beds.Items);
+            beds.SelectedIndex = 0;
+            Assert.Equal("Bed along the front path", Ui.Get<TextBox>(bed, "txtDescription").Text);
+            Assert.Null(Ui.Get<PictureBox>(bed, "picBed5").Image);
+
+            Ui.Type(bed, "txtDescription", "Roses");
+            Ui.Click(bed, "btnSave");
+
+            Assert.Equal("1|Roses,2|Other garden", Ui.Scalar("SELECT group_concat(PropertyId || '|' || Description) FROM (SELECT * FROM Beds ORDER BY PropertyId)"));
+            Assert.Equal(new Size(30, 20), Ui.StoredPicture("SELECT Picture FROM BedPictures WHERE PropertyId = 2 AND PictureNo = 5").Size);
+        });
+
+        [Fact]
+        public void SaveAndExitWithNoBedIdWritesNothing() => Ui.Run(() =>
+        {
+            Ui.Start();
+            BedForm bed = Ui.Show(new BedForm());
+            Ui.Type(bed, "txtDescription", "No id");
+
+            Ui.Click(bed, "btnSaveExit");
+
+            Assert.Equal(1, Ui.Count("SELECT count(*) FROM Beds"));
+            Assert.True(bed.IsDisposed);
+        });
+
+        [Fact]
         public void BedMaintenanceNeedsADefaultProperty() => Ui.Run(() =>
         {
             frmMenu menu = Ui.Start();
