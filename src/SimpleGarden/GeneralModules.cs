@@ -251,7 +251,7 @@ namespace SimpleGarden
                 // column.
                 passList.Columns[0].Width = maxTypeLength * 7; // Type widths
                 passList.Columns[1].Width = maxIdLength * 7;   // Plant Id widths
-                passList.Columns[2].Width = passList.Width - (maxTypeLength + maxIdLength);   // WGiven Name
+                passList.Columns[2].Width = passList.ClientSize.Width - (maxTypeLength + maxIdLength) * 7;   // WGiven Name
                 reader.Close();
 
                 
@@ -297,7 +297,7 @@ namespace SimpleGarden
             }
             passList.Columns[0].Width = PassTypeLength * 7; // Type widths
             passList.Columns[1].Width = PassNameLength * 7;   // Plant Id widths
-            passList.Columns[2].Width = passList.Width - (PassTypeLength + PassNameLength);   // WGiven Name
+            passList.Columns[2].Width = passList.ClientSize.Width - (PassTypeLength + PassNameLength) * 7;   // WGiven Name
 
             reader.Close();
             cmd.Dispose();

@@ -230,13 +230,13 @@ namespace SimpleGarden
             }
         }
 
-        /// <summary>
-        /// This saves even when the id is blank, unlike btnSave_Click.
-        /// </summary>
         private void btnSaveExit_Click(object sender, EventArgs e)
         {
             txtPlantId.Enabled = true;
-            this.SavePlant();
+            if (this.txtPlantId.Text.Trim() != "")
+            {
+                this.SavePlant();
+            }
             this.ClearScreenContents();
             this.Close();
         }
@@ -1202,6 +1202,10 @@ namespace SimpleGarden
                         }
                         rowCountCmd1.Dispose();
 
+                    }
+                    else
+                    {
+                        picHover.Image = null;
                     }
 
                 }

@@ -84,6 +84,24 @@ namespace SimpleGarden.Tests
 
             Assert.True(Ui.Get<PictureBox>(screen, "picHover").Visible);
             Assert.Equal(new Size(12, 9), Ui.Get<PictureBox>(screen, "picHover").Image.Size);
+
+            PointAt(screen, "Rose-1", "lstPlants_MouseMove");
+
+            Assert.Null(Ui.Get<PictureBox>(screen, "picHover").Image);
+        });
+
+        [Fact]
+        public void SaveAndExitWithNoPlantIdWritesNothing() => Ui.Run(() =>
+        {
+            Ui.Start();
+            frmPlantDtls screen = Ui.Show(new frmPlantDtls(null));
+            Ui.Click(screen, "btnAdd");
+            Ui.Type(screen, "txtCommonName", "No id");
+
+            Ui.Click(screen, "btnSaveExit");
+
+            Assert.True(screen.IsDisposed);
+            Assert.Equal(4, Ui.Count("SELECT count(*) FROM Plants"));
         });
 
         [Fact]
@@ -104,7 +122,7 @@ namespace SimpleGarden.Tests
         });
 
         [Fact]
-        public void SearchWordFiltersTheListAndRefreshWithoutOneListsAll() => Ui.Run(() =>
+        public void SearchWordFiltersTheListRefreshWithoutOneListsAllAndTheColumnsFitTheList() => Ui.Run(() =>
         {
             Ui.Start();
             frmPlantDtls screen = Ui.Show(new frmPlantDtls(null));
@@ -113,10 +131,12 @@ namespace SimpleGarden.Tests
             Ui.Type(screen, "txtSearchWord", " purple ");
             Ui.Click(screen, "btnRefresh");
             Assert.Equal("Lavender-1", Assert.Single(plants.Items.Cast<ListViewItem>()).SubItems[1].Text);
+            Assert.Equal(plants.ClientSize.Width, plants.Columns.Cast<ColumnHeader>().Sum(c => c.Width));
 
             Ui.Type(screen, "txtSearchWord", "");
             Ui.Click(screen, "btnRefresh");
             Assert.Equal(4, plants.Items.Count);
+            Assert.Equal(plants.ClientSize.Width, plants.Columns.Cast<ColumnHeader>().Sum(c => c.Width));
         });
 
         [Fact]
