@@ -167,10 +167,7 @@ namespace SimpleGarden
                 // way the designer image stays on screen.
                 if (imageBytes != null)
                 {
-                    // Each property gets its own decoded image, each with its own stream.
                     picMenu.Image = this.ByteToImage(imageBytes);
-                    picMenu.BackgroundImage = this.ByteToImage(imageBytes);
-                    picMenu.InitialImage = this.ByteToImage(imageBytes);
                 }
             }
 
@@ -382,8 +379,11 @@ namespace SimpleGarden
             }
 
             // The connection string is unchanged, so the reopened connection reads whichever file
-            // now sits at SimpleGardenDB.db.
+            // now sits at SimpleGardenDB.db, and the default is worked out again from it.
             DataBase.con.Open();
+            SetDefaultProperty();
+            txtPropertyId.Text = GeneralModules.glbPropertyId;
+            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
 
 
@@ -407,6 +407,9 @@ namespace SimpleGarden
             }
 
             DataBase.con.Open();
+            SetDefaultProperty();
+            txtPropertyId.Text = GeneralModules.glbPropertyId;
+            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
         }
 
         private void backupDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -448,6 +451,9 @@ namespace SimpleGarden
             }
 
             DataBase.con.Open();
+            SetDefaultProperty();
+            txtPropertyId.Text = GeneralModules.glbPropertyId;
+            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
         }
 
@@ -479,8 +485,10 @@ namespace SimpleGarden
             x.Dispose();
 
             // Property maintenance may add or remove properties, so the default is worked out
-            // again.
+            // again and shown.
             SetDefaultProperty();
+            txtPropertyId.Text = GeneralModules.glbPropertyId;
+            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
         }
 

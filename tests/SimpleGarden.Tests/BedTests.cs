@@ -122,18 +122,5 @@ namespace SimpleGarden.Tests
             Assert.Equal(1, Ui.Count("SELECT count(*) FROM Beds"));
             Assert.True(bed.IsDisposed);
         });
-
-        [Fact]
-        public void BedMaintenanceNeedsADefaultProperty() => Ui.Run(() =>
-        {
-            frmMenu menu = Ui.Start();
-            Ui.Scalar("INSERT INTO Properties (PropertyId, Address) VALUES (2, 'Second')");
-            Ui.When<frmProperty>(screen => screen.Close());
-            Ui.Click(menu, "btnProperty");
-
-            Ui.Click(menu, "btnBedMaint");
-
-            Assert.Equal("No default property has been chosen", Assert.Single(Ui.Messages));
-        });
     }
 }

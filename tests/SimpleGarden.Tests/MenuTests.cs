@@ -32,6 +32,57 @@ namespace SimpleGarden.Tests
         });
 
         [Fact]
+        public void StoredPictureDeletedAfterAStartIsGoneFromTheScreen() => Ui.Run(() =>
+        {
+            frmMenu first = Ui.Start();
+            Ui.Scalar("UPDATE Control SET FrontImage = @0", Ui.PictureBytes(30, 30));
+            Ui.Click(first, "btnExit");
+            frmMenu menu = Ui.Show(new frmMenu());
+            PictureBox picMenu = Ui.Get<PictureBox>(menu, "picMenu");
+            Assert.Equal(new Size(30, 30), picMenu.Image.Size);
+            Ui.When<frmImageOptions>(options => Ui.Click(options, "btnDelete"));
+
+            Ui.Call(menu, "picMenu_Click_1");
+
+            Assert.Null(picMenu.Image);
+            Assert.Null(picMenu.BackgroundImage);
+            Assert.Null(picMenu.InitialImage);
+        });
+
+        [Fact]
+        public void PropertyMaintenanceWithTwoPropertiesClearsTheShownDefaultAndBedMaintenanceRefuses() => Ui.Run(() =>
+        {
+            frmMenu menu = Ui.Start();
+            Ui.Scalar("INSERT INTO Properties (PropertyId, Address) VALUES (2, 'Second')");
+            Ui.When<frmProperty>(screen => screen.Close());
+            Ui.Click(menu, "btnProperty");
+            Assert.Equal("", Ui.Get<TextBox>(menu, "txtPropertyId").Text);
+            Assert.Equal("", Ui.Get<TextBox>(menu, "txtPropertyName").Text);
+
+            Ui.Click(menu, "btnBedMaint");
+
+            Assert.Equal("No default property has been chosen", Assert.Single(Ui.Messages));
+        });
+
+        [Fact]
+        public void RestoreEmptyThenRestoreInitialBringsTheSampleBackAndShowsItsDefault() => Ui.Run(() =>
+        {
+            frmMenu menu = Ui.Start();
+
+            Ui.Click(menu, "restoreEmptyDatabaseToolStripMenuItem");
+            Assert.Equal(0, Ui.Count("SELECT count(*) FROM Plants"));
+            Assert.Equal(0, Ui.Count("SELECT count(*) FROM Properties"));
+            Assert.Equal("", GeneralModules.glbPropertyId);
+            Assert.Equal("", Ui.Get<TextBox>(menu, "txtPropertyName").Text);
+
+            Ui.Click(menu, "restoreInitialDatabaseToolStripMenuItem");
+            Assert.Equal(4, Ui.Count("SELECT count(*) FROM Plants"));
+            Assert.Equal(1, Ui.Count("SELECT count(*) FROM Beds"));
+            Assert.Equal("1", Ui.Get<TextBox>(menu, "txtPropertyId").Text);
+            Assert.Equal("12 Wattle Street Greenvale", Ui.Get<TextBox>(menu, "txtPropertyName").Text);
+        });
+
+        [Fact]
         public void OnlyJpgAndPngFilesMayBeDropped() => Ui.Run(() =>
         {
             frmMenu menu = Ui.Start();

@@ -37,20 +37,6 @@ namespace SimpleGarden.Tests
         });
 
         [Fact]
-        public void RestoreEmptyThenRestoreInitialBringsTheSampleBack() => Ui.Run(() =>
-        {
-            frmMenu menu = Ui.Start();
-
-            Ui.Click(menu, "restoreEmptyDatabaseToolStripMenuItem");
-            Assert.Equal(0, Ui.Count("SELECT count(*) FROM Plants"));
-            Assert.Equal(0, Ui.Count("SELECT count(*) FROM Properties"));
-
-            Ui.Click(menu, "restoreInitialDatabaseToolStripMenuItem");
-            Assert.Equal(4, Ui.Count("SELECT count(*) FROM Plants"));
-            Assert.Equal(1, Ui.Count("SELECT count(*) FROM Beds"));
-        });
-
-        [Fact]
         public void RestoreBackedUpWithoutABackupSaysSoAndKeepsTheDatabaseOpen() => Ui.Run(() =>
         {
             frmMenu menu = Ui.Start();
