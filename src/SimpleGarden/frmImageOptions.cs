@@ -43,7 +43,17 @@ namespace SimpleGarden
                 Finish("9");
                 return;
             }
-            Image imageOrig = Image.FromFile(ofd1.FileName);
+            Image imageOrig;
+            try
+            {
+                imageOrig = Image.FromFile(ofd1.FileName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error detected.Error = " + ex.Message);
+                Finish("9");
+                return;
+            }
             GeneralModules.RotateImage(ref imageOrig);
             passPictureBox.Image = imageOrig;
             Finish("1");

@@ -55,6 +55,21 @@ namespace SimpleGarden.Tests
         });
 
         [Fact]
+        public void LoadingAFileThatIsNotAPictureSaysSoAndKeepsThePicture() => Ui.Run(() =>
+        {
+            frmMenu menu = Ui.Start();
+            Image shown = Ui.Get<PictureBox>(menu, "picMenu").Image;
+            string bad = System.IO.Path.Combine(Ui.PictureFolder, "bad.jpg");
+            System.IO.File.WriteAllText(bad, "not a picture");
+            Ui.ChooseFile(bad);
+
+            Assert.Equal("9", ChooseOption(menu, "picMenu_Click_1", "btnLoad"));
+
+            Assert.StartsWith("Error detected.Error = ", Assert.Single(Ui.Messages));
+            Assert.Same(shown, Ui.Get<PictureBox>(menu, "picMenu").Image);
+        });
+
+        [Fact]
         public void BedSavedAfterAPictureIsLoadedKeepsThePicture() => Ui.Run(() =>
         {
             Ui.Start();
