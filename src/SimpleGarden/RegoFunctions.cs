@@ -235,25 +235,19 @@ namespace SimpleGarden
                 else
                 { 
                     int i;
-                    // Looks for the first day back that reaches the key's date. If 20 days pass
-                    // without reaching it, the message shows N minus 20, which is 10 for a 30-day
-                    // trial.
+                    // Looks for the first day back that reaches the key's date: i is then the
+                    // key's age in days. From day 21 on, the message shows the days left, N minus i.
                     for (i = 1; i != PassNoOfDays; i++)
                     {
                         dtRegoDateMinus = DateTime.Now;
                         dtRegoDateMinus = dtRegoDateMinus.AddDays(i * -1);
                         if (int.Parse(dtRegoDateMinus.ToString("yyMMdd")) <= int.Parse(sDate))
                         {
-                            
-                            break;
-                        }
-                        else
-                        {
-                            if (i >= 20)
+                            if (i > 20)
                             {
                                 MessageBox.Show("Registration is required in the next " + (PassNoOfDays - i).ToString() + " days");
-                                break;
                             }
+                            break;
                         }
                     }
                 }

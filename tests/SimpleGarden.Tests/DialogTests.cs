@@ -103,6 +103,16 @@ namespace SimpleGarden.Tests
         const string OldRegoKey = "001530251006";
 
         [Fact]
+        public void LateInTheTrialTheReminderGivesTheDaysLeft() => Ui.Run(() =>
+        {
+            Ui.Start(System.DateTime.Now.AddDays(-25).ToString("ssddmmyyHHMM"));
+            Assert.Equal("Registration is required in the next 5 days", Assert.Single(Ui.Messages));
+
+            Ui.Start(System.DateTime.Now.AddDays(-10).ToString("ssddmmyyHHMM"));
+            Assert.Empty(Ui.Messages);
+        });
+
+        [Fact]
         public void TrialOverAndNotRegisteringClosesTheProgram() => Ui.Run(() =>
         {
             Ui.MessageAnswer = DialogResult.No;
