@@ -382,8 +382,6 @@ namespace SimpleGarden
             // now sits at SimpleGardenDB.db, and the default is worked out again from it.
             DataBase.con.Open();
             SetDefaultProperty();
-            txtPropertyId.Text = GeneralModules.glbPropertyId;
-            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
 
 
@@ -408,8 +406,6 @@ namespace SimpleGarden
 
             DataBase.con.Open();
             SetDefaultProperty();
-            txtPropertyId.Text = GeneralModules.glbPropertyId;
-            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
         }
 
         private void backupDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -452,8 +448,6 @@ namespace SimpleGarden
 
             DataBase.con.Open();
             SetDefaultProperty();
-            txtPropertyId.Text = GeneralModules.glbPropertyId;
-            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
         }
 
@@ -487,8 +481,6 @@ namespace SimpleGarden
             // Property maintenance may add or remove properties, so the default is worked out
             // again and shown.
             SetDefaultProperty();
-            txtPropertyId.Text = GeneralModules.glbPropertyId;
-            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
         }
 
@@ -539,6 +531,9 @@ namespace SimpleGarden
                 GeneralModules.glbPropertyAddress = "";
 
             }
+            // The menu shows the default that is worked out here.
+            txtPropertyId.Text = GeneralModules.glbPropertyId;
+            txtPropertyName.Text = GeneralModules.glbPropertyAddress;
 
 
 
