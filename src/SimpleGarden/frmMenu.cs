@@ -71,6 +71,7 @@ namespace SimpleGarden
             {
                 MessageBox.Show("Database could not be opened. Database is " + DataBase.ConnectionString + "  Error is " + ex.ToString());
                 Application.Exit();
+                return;
             }
 
             //Read settings and save value if it exists
