@@ -121,6 +121,8 @@ namespace SimpleGarden
                 // wipe a valid default.
                 txtDefaultPictureNo.Text = reader["DefaultPictureNo"].ToString();
             }
+            reader.Close();
+            cmd.Dispose();
         }
         /// <summary>
         /// Precondition: txtBedId holds the bed whose pictures are wanted. passNumber is the slot
@@ -357,6 +359,7 @@ namespace SimpleGarden
                     }
                     cmdIns.Dispose();
                 }
+                reader.Close();
                 cmd.Dispose();
                 // Clearing the source here means a second save of the same bed does not copy the
                 // markers again.

@@ -44,6 +44,9 @@ namespace SimpleGarden
             RegistryKey key = software.CreateSubKey("Simple Applications");
             RegistryKey app_key = key.CreateSubKey(app_name);
             app_key.SetValue(name, value);
+            app_key.Close();
+            key.Close();
+            software.Close();
         }
 
         /// <summary>
@@ -55,7 +58,11 @@ namespace SimpleGarden
             RegistryKey software = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key = software.CreateSubKey("Simple Applications");
             RegistryKey app_key = key.CreateSubKey(app_name);
-            return (string)app_key.GetValue(name, default_value);
+            string value = (string)app_key.GetValue(name, default_value);
+            app_key.Close();
+            key.Close();
+            software.Close();
+            return value;
         }
 
          /// <summary>
@@ -403,6 +410,7 @@ namespace SimpleGarden
 
             // Created with height and width swapped, then rotated 90 degrees, so the final bitmap
             // is Width by Height.
+            if (memoryImage != null) memoryImage.Dispose();
             memoryImage = new Bitmap(s.Height, s.Width, myGraphics);
 
             // Rotate the image
@@ -421,6 +429,8 @@ namespace SimpleGarden
             myGraphics.ReleaseHdc(dc1);
 
             memoryGraphics.ReleaseHdc(dc2);
+            myGraphics.Dispose();
+            memoryGraphics.Dispose();
 
             return memoryImage;
 

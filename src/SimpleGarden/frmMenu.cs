@@ -279,7 +279,7 @@ namespace SimpleGarden
                 default:
                     break;
             }
-
+            x.Dispose();
         }
 
         private void btnClearPicture_Click(object sender, EventArgs e)
@@ -552,6 +552,7 @@ namespace SimpleGarden
 
             cmmd.CommandText = "SELECT count(*) FROM Properties";
             int count = Convert.ToInt32(cmmd.ExecuteScalar());
+            cmmd.Dispose();
 
             if (count == 1)
             {

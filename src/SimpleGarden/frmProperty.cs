@@ -193,9 +193,11 @@ namespace SimpleGarden
 				{
 					cmd.ExecuteNonQuery();
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
-					throw new Exception(ex.Message);
+					cmd.Dispose();
+					sqlCmd3.Dispose();
+					throw;
 				}
 
 				cmd.Dispose();
@@ -213,9 +215,11 @@ namespace SimpleGarden
 				{
 					cmd.ExecuteNonQuery();
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
-					throw new Exception(ex.Message);
+					cmd.Dispose();
+					sqlCmd3.Dispose();
+					throw;
 				}
 
 				cmd.Dispose();
@@ -302,7 +306,8 @@ namespace SimpleGarden
 				// The picture is read by a second query on the same id.
 				this.LoadImagesToScreen(ref picMenu);
 			}
-
+			rdr3.Close();
+			sqlCmd3.Dispose();
 		}
 
 		private void LoadImagesToScreen(ref PictureBox passPictureBox)
