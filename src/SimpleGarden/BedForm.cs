@@ -773,8 +773,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    // Image.FromFile keeps the file open for as long as the image is held.
-                    picBed1.Image = Image.FromFile(path);
+                    picBed1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch (Exception ex)
                 {
@@ -823,7 +822,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed2.Image = Image.FromFile(path);
+                    picBed2.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch (Exception ex)
                 {
@@ -866,7 +865,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed3.Image = Image.FromFile(path);
+                    picBed3.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch (Exception ex)
                 {
@@ -931,7 +930,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed4.Image = Image.FromFile(path);
+                    picBed4.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch (Exception ex)
                 {
@@ -996,7 +995,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed5.Image = Image.FromFile(path);
+                    picBed5.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch (Exception ex)
                 {
@@ -1054,7 +1053,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed6.Image = Image.FromFile(path);
+                    picBed6.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch (Exception ex)
                 {

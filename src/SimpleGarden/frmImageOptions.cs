@@ -46,7 +46,7 @@ namespace SimpleGarden
             Image imageOrig;
             try
             {
-                imageOrig = Image.FromFile(ofd1.FileName);
+                imageOrig = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(ofd1.FileName)));
             }
             catch (Exception ex)
             {

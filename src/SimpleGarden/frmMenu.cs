@@ -678,12 +678,11 @@ namespace SimpleGarden
             if (files.Length > 0)
             {
                 string imageFilePath = files[0];
-                // Only the first dropped file is used, and any others are ignored. The file stays
-                // locked while it is shown.
+                // Only the first dropped file is used, and any others are ignored.
                 try
                 {
                     // Set the dropped image as the menu image
-                    picMenu.Image = Image.FromFile(imageFilePath);
+                    picMenu.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imageFilePath)));
                     AddMenuPicture(picMenu.Image);
                 }
                 catch (Exception ex)
