@@ -211,8 +211,7 @@ namespace SimpleGarden
             {
                 Image imageOrig;
                 
-                // Image.FromFile keeps the file locked while the image is in use.
-                imageOrig = Image.FromFile(ofd1.FileName);
+                imageOrig = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd1.FileName)));
                 GeneralModules.RotateImage(ref imageOrig);
 
                 picMenu.Image = imageOrig;
