@@ -773,7 +773,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    picBed1.Image = ByteToImage(File.ReadAllBytes(path));
                 }
                 catch (Exception ex)
                 {
@@ -822,7 +822,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed2.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    picBed2.Image = ByteToImage(File.ReadAllBytes(path));
                 }
                 catch (Exception ex)
                 {
@@ -865,7 +865,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed3.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    picBed3.Image = ByteToImage(File.ReadAllBytes(path));
                 }
                 catch (Exception ex)
                 {
@@ -930,7 +930,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed4.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    picBed4.Image = ByteToImage(File.ReadAllBytes(path));
                 }
                 catch (Exception ex)
                 {
@@ -995,7 +995,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed5.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    picBed5.Image = ByteToImage(File.ReadAllBytes(path));
                 }
                 catch (Exception ex)
                 {
@@ -1053,7 +1053,7 @@ namespace SimpleGarden
                 // Load the image into the PictureBox
                 try
                 {
-                    picBed6.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    picBed6.Image = ByteToImage(File.ReadAllBytes(path));
                 }
                 catch (Exception ex)
                 {

@@ -211,7 +211,7 @@ namespace SimpleGarden
             {
                 Image imageOrig;
                 
-                imageOrig = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd1.FileName)));
+                imageOrig = ByteToImage(File.ReadAllBytes(ofd1.FileName));
                 GeneralModules.RotateImage(ref imageOrig);
 
                 picMenu.Image = imageOrig;
@@ -681,7 +681,7 @@ namespace SimpleGarden
                 try
                 {
                     // Set the dropped image as the menu image
-                    picMenu.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imageFilePath)));
+                    picMenu.Image = ByteToImage(File.ReadAllBytes(imageFilePath));
                     AddMenuPicture(picMenu.Image);
                 }
                 catch (Exception ex)

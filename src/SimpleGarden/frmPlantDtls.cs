@@ -644,7 +644,7 @@ namespace SimpleGarden
                     {
                         try
                         {
-                            passPictureBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd.FileName)));
+                            passPictureBox.Image = ByteToImage(File.ReadAllBytes(ofd.FileName));
                             this.DeletePlantPicture(passNumber);
                             this.AddPlantPicture(passNumber, passPictureBox.Image);
                         }
@@ -945,7 +945,7 @@ namespace SimpleGarden
                 try
                 {
                     // Create an image from the source
-                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    Image img = ByteToImage(File.ReadAllBytes(path));
                     picFront.Image = img;
                 }
                 catch (Exception ex)
@@ -1030,7 +1030,7 @@ namespace SimpleGarden
                 try
                 {
                     // Create an image from the source
-                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    Image img = ByteToImage(File.ReadAllBytes(path));
                     picBack.Image = img;
                 }
                 catch (Exception ex)
@@ -1079,7 +1079,7 @@ namespace SimpleGarden
                 try
                 {
                     // Create an image from the source
-                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    Image img = ByteToImage(File.ReadAllBytes(path));
                     picOther.Image = img;
                 }
                 catch (Exception ex)

@@ -53,7 +53,7 @@ namespace SimpleGarden
 				ofd1.FileName = "";
 				if (ofd1.ShowDialog() == DialogResult.OK)
 				{
-					Image monoChrome = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd1.FileName)));
+					Image monoChrome = ByteToImage(File.ReadAllBytes(ofd1.FileName));
 					// The image is passed by ref, so RotateImage can swap in a different Image.
 					// picMenu shows whatever comes back.
 					GeneralModules.RotateImage(ref monoChrome);
@@ -450,7 +450,7 @@ namespace SimpleGarden
 
 				try
 				{
-					picMenu.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(strDataDropped)));
+					picMenu.Image = ByteToImage(File.ReadAllBytes(strDataDropped));
 				}
 				catch (Exception ex)
 				{
