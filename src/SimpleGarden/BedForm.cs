@@ -627,7 +627,7 @@ namespace SimpleGarden
         private void btnAssociation_Click(object sender, EventArgs e)
         {
             // The trimmed bed id is passed even when it is blank.
-            Form1 frm = new Form1(txtBedId.Text.Trim());
+            frmAssociation frm = new frmAssociation(txtBedId.Text.Trim());
             frm.ShowDialog();
             frm.Dispose();
         }

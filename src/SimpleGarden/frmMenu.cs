@@ -105,8 +105,8 @@ namespace SimpleGarden
         }
         private void btnAssociation_Click(object sender, EventArgs e)
         {
-            Form1 x;
-            x = new Form1("");
+            frmAssociation x;
+            x = new frmAssociation("");
             x.ShowDialog();
             x.Dispose();
         }

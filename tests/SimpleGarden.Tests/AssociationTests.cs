@@ -8,7 +8,7 @@ namespace SimpleGarden.Tests
     public class AssociationTests
     {
         /// <summary>A click at that fraction of the shown picture's width and height.</summary>
-        static void ClickPicture(Form1 screen, double x, double y)
+        static void ClickPicture(frmAssociation screen, double x, double y)
         {
             PictureBox picBed = Ui.Get<PictureBox>(screen, "picBed");
             Size shown = picBed.ClientSize;
@@ -25,7 +25,7 @@ namespace SimpleGarden.Tests
             BedForm bed = Ui.Show(new BedForm());
             Ui.Get<ListBox>(bed, "lstExistingBeds").SelectedIndex = 0;
             int listed = 0;
-            Ui.When<Form1>(screen =>
+            Ui.When<frmAssociation>(screen =>
             {
                 Assert.Equal("Front-1", Ui.Get<ComboBox>(screen, "cboBeds").Text);
                 Assert.Equal("3", Ui.Get<ComboBox>(screen, "cboPictureNo").Text);
@@ -56,7 +56,7 @@ namespace SimpleGarden.Tests
             frmMenu menu = Ui.Start();
             Ui.Scalar("INSERT INTO BedPictures (PropertyId, BedId, PictureNo, Picture) VALUES (1, 'Front-1', 1, @0)", Ui.PictureBytes(80, 60));
             string bedShown = null;
-            Ui.When<Form1>(screen =>
+            Ui.When<frmAssociation>(screen =>
             {
                 bedShown = Ui.Get<ComboBox>(screen, "cboBeds").Text;
                 Ui.Get<ComboBox>(screen, "cboBeds").SelectedIndex = 0;

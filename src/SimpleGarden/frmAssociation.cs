@@ -11,7 +11,7 @@ namespace SimpleGarden
     /// BedPictureDots. XRatio and YRatio are the marker's place as a fraction of the picture's
     /// shown width and height.
     /// </summary>
-    public class Form1 : Form
+    public class frmAssociation : Form
     {
         private Label label1;
         private ComboBox cboBeds;
@@ -30,13 +30,13 @@ namespace SimpleGarden
         private Button btnExit;
         private string passBedId;
 
-        public Form1(string _passBedId)
+        public frmAssociation(string _passBedId)
         {
             InitializeComponent();
             passBedId = _passBedId;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmAssociation_Load(object sender, EventArgs e)
         {
             // As in BedForm, the screen works on the default property only.
             if (GeneralModules.glbPropertyId == "")
@@ -308,10 +308,10 @@ namespace SimpleGarden
             Controls.Add(lstDots);
             Controls.Add(btnDeleteDot);
             Controls.Add(btnExit);
-            Name = "Form1";
+            Name = "frmAssociation";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Bed/Plant Association";
-            Load += new EventHandler(Form1_Load);
+            Load += new EventHandler(frmAssociation_Load);
             ((System.ComponentModel.ISupportInitialize)picBed).EndInit();
             ResumeLayout(false);
             PerformLayout();
