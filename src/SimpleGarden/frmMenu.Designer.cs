@@ -32,7 +32,7 @@ namespace SimpleGarden
             this.defaultPictureFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnBedMaint = new System.Windows.Forms.Button();
             this.btnPlantMaint = new System.Windows.Forms.Button();
-            this.frmReports = new System.Windows.Forms.Button();
+            this.btnReports = new System.Windows.Forms.Button();
             this.picMenu = new System.Windows.Forms.PictureBox();
             this.btnAssociation = new System.Windows.Forms.Button();
             this.ofd1 = new System.Windows.Forms.OpenFileDialog();
@@ -185,15 +185,15 @@ namespace SimpleGarden
             this.btnPlantMaint.UseVisualStyleBackColor = true;
             this.btnPlantMaint.Click += new System.EventHandler(this.btnPlantMaint_Click);
             // 
-            // frmReports
+            // btnReports
             // 
-            this.frmReports.Location = new System.Drawing.Point(23, 255);
-            this.frmReports.Name = "frmReports";
-            this.frmReports.Size = new System.Drawing.Size(153, 23);
-            this.frmReports.TabIndex = 3;
-            this.frmReports.Text = "Reporting";
-            this.frmReports.UseVisualStyleBackColor = true;
-            this.frmReports.Click += new System.EventHandler(this.frmReports_Click);
+            this.btnReports.Location = new System.Drawing.Point(23, 255);
+            this.btnReports.Name = "btnReports";
+            this.btnReports.Size = new System.Drawing.Size(153, 23);
+            this.btnReports.TabIndex = 3;
+            this.btnReports.Text = "Reporting";
+            this.btnReports.UseVisualStyleBackColor = true;
+            this.btnReports.Click += new System.EventHandler(this.btnReports_Click);
             // 
             // picMenu
             // 
@@ -323,7 +323,7 @@ namespace SimpleGarden
             this.Controls.Add(this.btnProperty);
             this.Controls.Add(this.btnAssociation);
             this.Controls.Add(this.picMenu);
-            this.Controls.Add(this.frmReports);
+            this.Controls.Add(this.btnReports);
             this.Controls.Add(this.btnPlantMaint);
             this.Controls.Add(this.btnBedMaint);
             this.Controls.Add(this.menuStrip1);
@@ -345,7 +345,7 @@ namespace SimpleGarden
         private System.Windows.Forms.ToolStripMenuItem registrationToolStripMenuItem;
         private System.Windows.Forms.Button btnBedMaint;
         private System.Windows.Forms.Button btnPlantMaint;
-        private System.Windows.Forms.Button frmReports;
+        private System.Windows.Forms.Button btnReports;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.PictureBox picMenu;

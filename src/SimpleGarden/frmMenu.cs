@@ -351,7 +351,7 @@ namespace SimpleGarden
 
         }
 
-        private void frmReports_Click(object sender, EventArgs e)
+        private void btnReports_Click(object sender, EventArgs e)
         {
             frmReports x;
             x = new frmReports();
