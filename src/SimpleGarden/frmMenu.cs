@@ -20,8 +20,6 @@ namespace SimpleGarden
 
 		Bitmap memoryImage;                                     //work variable for printing.
 
-        System.Drawing.Printing.PrintDocument printDocument1 = new System.Drawing.Printing.PrintDocument();
-
         public frmMenu()
         {
             InitializeComponent();
@@ -123,12 +121,10 @@ namespace SimpleGarden
 
         {
             image = picMenu.Image;
-            byte[] img;
             // A null image writes NULL to FrontImage, so the next load keeps the designer image.
             if (image == null)
             {
-                img = null;
-                SaveImage(img);
+                SaveImage(null);
             }
             else
             {
@@ -157,11 +153,11 @@ namespace SimpleGarden
 
         private void LoadImageFromDb()
         {
-            var UpdateString = new SQLiteCommand("Select FrontImage from Control where KeyId ='control';", DataBase.con);
+            var selectCommand = new SQLiteCommand("Select FrontImage from Control where KeyId ='control';", DataBase.con);
 
             try
             {
-                byte[] imageBytes = (byte[])UpdateString.ExecuteScalar();
+                byte[] imageBytes = (byte[])selectCommand.ExecuteScalar();
 
                 // ExecuteScalar gives null when no 'control' row exists. A NULL FrontImage comes
                 // back as DBNull, whose cast to byte[] throws and lands in the catch below. Either
@@ -176,7 +172,7 @@ namespace SimpleGarden
             {
           
             }
-            UpdateString.Dispose();
+            selectCommand.Dispose();
 
         }
 		
@@ -223,7 +219,6 @@ namespace SimpleGarden
         private void AddMenuPicture(Image passImage) {
 
             byte[] byt = Image2Byte(passImage);
-            SQLiteCommand cmmd = DataBase.con.CreateCommand();
 
             var SaveString = "Update Control set FrontImage = @0 where KeyId = 'control'";
             SQLiteParameter image2Save = new SQLiteParameter("@0", DbType.Binary);
@@ -242,7 +237,6 @@ namespace SimpleGarden
                 MessageBox.Show("Error detected adding new bed picture. Error = " + Ex.Message);
             }
 
-            cmmd.Dispose();
             SaveCommand.Dispose();
         }
         private void picMenu_Click_1(object sender, EventArgs e)
@@ -455,11 +449,10 @@ namespace SimpleGarden
         {
            
             printDocument.DefaultPageSettings.Landscape = true;
-            Form frm = this;
             // The screen is captured before Print is called, because PrintPage draws from
             // memoryImage. It is drawn at its own size from the top-left corner of a landscape
             // page.
-            memoryImage = GeneralModules.CaptureScreen(frm);
+            memoryImage = GeneralModules.CaptureScreen(this);
             printDocument.Print();
 
         }
@@ -501,29 +494,29 @@ namespace SimpleGarden
         {//if only one property exists we make it the default. This is for a standard installation where folks will only ever have one property
 
             int cnt = 0;
-            string strRecord1 = "", strRecord2 = "";
+            string propertyId = "", propertyAddress = "";
 
-            var stringQuery = DataBase.con.CreateCommand();
-            stringQuery.CommandText = "SELECT * FROM Properties";
-            var reader = stringQuery.ExecuteReader();
+            var propertiesQuery = DataBase.con.CreateCommand();
+            propertiesQuery.CommandText = "SELECT * FROM Properties";
+            var reader = propertiesQuery.ExecuteReader();
 
             while (reader.Read())
             {
                 cnt++;
-                strRecord1 = reader["PropertyId"].ToString();
-                strRecord2 = reader["Address"].ToString() + " " + reader["Suburb"].ToString();
+                propertyId = reader["PropertyId"].ToString();
+                propertyAddress = reader["Address"].ToString() + " " + reader["Suburb"].ToString();
             }
             reader.Close();
 
-            stringQuery.Dispose();
+            propertiesQuery.Dispose();
 
             // Zero properties or several both clear the default, so a default chosen earlier is
             // dropped once a second property exists. Address and Suburb are not trimmed here: "12
             // Elm St " and "Oakdale" give "12 Elm St  Oakdale" with two spaces.
             if (cnt == 1)
             {//if there is one record we will make it the default
-                GeneralModules.glbPropertyId = strRecord1;
-                GeneralModules.glbPropertyAddress = strRecord2;
+                GeneralModules.glbPropertyId = propertyId;
+                GeneralModules.glbPropertyAddress = propertyAddress;
             }
             else
             {
