@@ -59,8 +59,8 @@ namespace SimpleGarden
             this.txtPropertyId = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.btnZoom1 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnZoom2 = new System.Windows.Forms.Button();
+            this.btnZoom3 = new System.Windows.Forms.Button();
             this.label17 = new System.Windows.Forms.Label();
             this.label18 = new System.Windows.Forms.Label();
             this.btnZoom6 = new System.Windows.Forms.Button();
@@ -107,7 +107,7 @@ namespace SimpleGarden
             this.txtBedId.Name = "txtBedId";
             this.txtBedId.Size = new System.Drawing.Size(209, 20);
             this.txtBedId.TabIndex = 34;
-            this.txtBedId.TextChanged += new System.EventHandler(this.txtGardenBed_TextChanged);
+            this.txtBedId.TextChanged += new System.EventHandler(this.txtBedId_TextChanged);
             this.txtBedId.Leave += new System.EventHandler(this.txtBedId_Leave);
             // 
             // picBed1
@@ -472,25 +472,25 @@ namespace SimpleGarden
             this.btnZoom1.UseVisualStyleBackColor = true;
             this.btnZoom1.Click += new System.EventHandler(this.btnZoom1_Click);
             // 
-            // button1
+            // btnZoom2
             // 
-            this.button1.Location = new System.Drawing.Point(290, 339);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(51, 19);
-            this.button1.TabIndex = 75;
-            this.button1.Text = "Zoom";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnZoom2.Location = new System.Drawing.Point(290, 339);
+            this.btnZoom2.Name = "btnZoom2";
+            this.btnZoom2.Size = new System.Drawing.Size(51, 19);
+            this.btnZoom2.TabIndex = 75;
+            this.btnZoom2.Text = "Zoom";
+            this.btnZoom2.UseVisualStyleBackColor = true;
+            this.btnZoom2.Click += new System.EventHandler(this.btnZoom2_Click);
             // 
-            // button2
+            // btnZoom3
             // 
-            this.button2.Location = new System.Drawing.Point(558, 339);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(51, 19);
-            this.button2.TabIndex = 76;
-            this.button2.Text = "Zoom";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnZoom3.Location = new System.Drawing.Point(558, 339);
+            this.btnZoom3.Name = "btnZoom3";
+            this.btnZoom3.Size = new System.Drawing.Size(51, 19);
+            this.btnZoom3.TabIndex = 76;
+            this.btnZoom3.Text = "Zoom";
+            this.btnZoom3.UseVisualStyleBackColor = true;
+            this.btnZoom3.Click += new System.EventHandler(this.btnZoom3_Click);
             // 
             // label17
             // 
@@ -625,8 +625,8 @@ namespace SimpleGarden
             this.Controls.Add(this.picBed4);
             this.Controls.Add(this.label17);
             this.Controls.Add(this.label18);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnZoom3);
+            this.Controls.Add(this.btnZoom2);
             this.Controls.Add(this.btnZoom1);
             this.Controls.Add(this.txtPropertyName);
             this.Controls.Add(this.txtPropertyId);
@@ -729,8 +729,8 @@ namespace SimpleGarden
         private System.Windows.Forms.TextBox txtPropertyId;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Button btnZoom1;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnZoom2;
+        private System.Windows.Forms.Button btnZoom3;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Button btnZoom6;

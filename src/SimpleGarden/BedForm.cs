@@ -16,7 +16,7 @@ namespace SimpleGarden
             InitializeComponent();
         }
 
-        private void txtGardenBed_TextChanged(object sender, EventArgs e)
+        private void txtBedId_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -683,14 +683,14 @@ namespace SimpleGarden
             zoomForm.Dispose();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnZoom2_Click(object sender, EventArgs e)
         {
             frmZoom zoomForm = new frmZoom(picBed2);
             zoomForm.ShowDialog();
             zoomForm.Dispose();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnZoom3_Click(object sender, EventArgs e)
         {
             frmZoom zoomForm = new frmZoom(picBed3);
             zoomForm.ShowDialog();
