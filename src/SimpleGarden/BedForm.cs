@@ -94,7 +94,6 @@ namespace SimpleGarden
             cmd.Parameters.AddWithValue("@BedId", txtBedId.Text.Trim());
             cmd.Parameters.AddWithValue("@PropertyId", txtPropertyId.Text);
             SQLiteDataReader reader = cmd.ExecuteReader();
-            string passNo = "";
             while (reader.Read())
             {
                 txtDescription.Text = reader["Description"].ToString();
@@ -104,18 +103,12 @@ namespace SimpleGarden
                 txtSize.Text = reader["Size"].ToString();
                 txtShape.Text = reader["Shape"].ToString();
                 txtWatering.Text = reader["Watering"].ToString();
-                passNo = "1";
-                LoadImagesToScreen(passNo, ref picBed1);
-                passNo = "2";
-                LoadImagesToScreen(passNo, ref picBed2);
-                passNo = "3";
-                LoadImagesToScreen(passNo, ref picBed3);
-                passNo = "4";
-                LoadImagesToScreen(passNo, ref picBed4);
-                passNo = "5";
-                LoadImagesToScreen(passNo, ref picBed5);
-                passNo = "6";
-                LoadImagesToScreen(passNo, ref picBed6);
+                LoadImagesToScreen("1", ref picBed1);
+                LoadImagesToScreen("2", ref picBed2);
+                LoadImagesToScreen("3", ref picBed3);
+                LoadImagesToScreen("4", ref picBed4);
+                LoadImagesToScreen("5", ref picBed5);
+                LoadImagesToScreen("6", ref picBed6);
                 // This is set only after all six picture boxes are filled. Its TextChanged handler
                 // clears any number whose picture box is still empty, so setting it earlier would
                 // wipe a valid default.
@@ -150,8 +143,7 @@ namespace SimpleGarden
         }
         private void LoadImageFromDb(byte[] passBytes, ref PictureBox passImageDestination)
         {
-            byte[] accountImages = passBytes;
-            passImageDestination.Image = ByteToImage(accountImages);
+            passImageDestination.Image = ByteToImage(passBytes);
         }
 
         private Image ByteToImage(byte[] toConvert)
@@ -188,7 +180,6 @@ namespace SimpleGarden
         {
             // Apostrophes in the key fields become backquotes before saving. Description is left
             // unchanged.
-            string currentDirectory = Directory.GetCurrentDirectory();  //fix up badly formed strings that might be in original lines
             txtBedId.Text = txtBedId.Text.Replace("'", "`");
             txtType.Text = txtType.Text.Replace("'", "`");
             txtSoilType.Text = txtSoilType.Text.Replace("'", "`");
@@ -389,7 +380,6 @@ namespace SimpleGarden
         private void AddBedPicture(string passNumber, Image passImage)
         {
             byte[] passBytes =  Image2Byte(passImage);
-            SQLiteCommand cmdCheck = DataBase.con.CreateCommand();
             string sql = "Insert INTO BedPictures (PropertyId, BedId, PictureNo, Picture)  VALUES (@PropertyId, @BedId, @PictureNo, @0 )";
             // The blob parameter is typed Binary explicitly so the bytes are stored as a blob.
             SQLiteParameter param = new SQLiteParameter("@0", DbType.Binary);
@@ -408,7 +398,6 @@ namespace SimpleGarden
             {
                 MessageBox.Show("Error detected adding new bed picture. Error = " + ex.Message);
             }
-            cmdCheck.Dispose();
             cmdInsert.Dispose();
         }
 
@@ -555,14 +544,9 @@ namespace SimpleGarden
             {
                 return;
             }
+            // No status the dialog returns changes this form: Save stores the pictures shown.
             frmImageOptions frm = new frmImageOptions(picBed1);
             frm.ShowDialog();
-            string confirmedStatus = frm.Status;
-            // The status is read, but no outcome here changes the form.
-            if (confirmedStatus != "1" && confirmedStatus != "2" && confirmedStatus != "3" && confirmedStatus != "4" && confirmedStatus != "5")
-            {
-                _ = confirmedStatus == "9";
-            }
         }
         private void picBed2_Click(object sender, EventArgs e)
         {
@@ -572,11 +556,6 @@ namespace SimpleGarden
             }
             frmImageOptions frm = new frmImageOptions(picBed2);
             frm.ShowDialog();
-            string confirmedStatus = frm.Status;
-            if (confirmedStatus != "1" && confirmedStatus != "2" && confirmedStatus != "3" && confirmedStatus != "4" && confirmedStatus != "5")
-            {
-                _ = confirmedStatus == "9";
-            }
         }
         private void picBed3_Click(object sender, EventArgs e)
         {
@@ -586,11 +565,6 @@ namespace SimpleGarden
             }
             frmImageOptions frm = new frmImageOptions(picBed3);
             frm.ShowDialog();
-            string confirmedStatus = frm.Status;
-            if (confirmedStatus != "1" && confirmedStatus != "2" && confirmedStatus != "3" && confirmedStatus != "4" && confirmedStatus != "5")
-            {
-                _ = confirmedStatus == "9";
-            }
         }
 
         private void btnClear_Click(object sender, EventArgs e)
@@ -663,10 +637,9 @@ namespace SimpleGarden
         {
 
             printDocument.DefaultPageSettings.Landscape = true;
-            Form myForm = this;
             // The capture must exist before Print. Print raises PrintPage, which draws
             // memoryImage.
-            memoryImage = GeneralModules.CaptureScreen(myForm);
+            memoryImage = GeneralModules.CaptureScreen(this);
             printDocument.Print();
         }
 
@@ -913,11 +886,6 @@ namespace SimpleGarden
             }
             frmImageOptions frm = new frmImageOptions(picBed4);
             frm.ShowDialog();
-            string confirmedStatus = frm.Status;
-            if (confirmedStatus != "1" && confirmedStatus != "2" && confirmedStatus != "3" && confirmedStatus != "4" && confirmedStatus != "5")
-            {
-                _ = confirmedStatus == "9";
-            }
         }
 
         private void picBed4_DragDrop(object sender, DragEventArgs e)
@@ -978,11 +946,6 @@ namespace SimpleGarden
             }
             frmImageOptions frm = new frmImageOptions(picBed5);
             frm.ShowDialog();
-            string confirmedStatus = frm.Status;
-            if (confirmedStatus != "1" && confirmedStatus != "2" && confirmedStatus != "3" && confirmedStatus != "4" && confirmedStatus != "5")
-            {
-                _ = confirmedStatus == "9";
-            }
         }
 
         private void picBed5_DragDrop(object sender, DragEventArgs e)
@@ -1036,11 +999,6 @@ namespace SimpleGarden
             }
             frmImageOptions frm = new frmImageOptions(picBed6);
             frm.ShowDialog();
-            string confirmedStatus = frm.Status;
-            if (confirmedStatus != "1" && confirmedStatus != "2" && confirmedStatus != "3" && confirmedStatus != "4" && confirmedStatus != "5")
-            {
-                _ = confirmedStatus == "9";
-            }
         }
 
         private void picBed6_DragDrop(object sender, DragEventArgs e)
