@@ -79,9 +79,6 @@ namespace SimpleGarden
         }
         private void CreateListPlants()
         {
-            string path = Directory.GetCurrentDirectory();
-
-
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -244,7 +241,6 @@ namespace SimpleGarden
         private void SavePlant()
         {
             // This will check if Plant Id exists. If so it updates. If not the data is added
-            string path = Directory.GetCurrentDirectory();
 
             // Apostrophes become backticks in every field. The changed text is written back into
             // the boxes, so the user sees the replacement, for example "Grandma's rose" becomes
@@ -396,24 +392,24 @@ namespace SimpleGarden
                 }
                 strSql = strSql + " WhereFrom = @WhereFrom  ";
                 strSql = strSql + "where PlantId = @PlantId";
-                SQLiteCommand sqlInsertCmd = new SQLiteCommand(strSql, DataBase.con);
-                sqlInsertCmd.Parameters.AddWithValue("@PlantId", txtPlantId.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@GivenName", txtCommonName.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@BotanicalName", txtBotanicalName.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@Height", txtHeight.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@Width", txtWidth.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@Type", txtType.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@Description", txtDescription.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@SunRequirements", txtSunRequirements.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@OngoingCare", txtOngoingCare.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@WebSiteInfo", txtWebSite.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@SeasonToPlant", txtSeasonToPlant.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@SeedCatalogueDetails", txtSeedCatalogueDetails.Text.Trim());
-                sqlInsertCmd.Parameters.AddWithValue("@WhereFrom", txtWhereFrom.Text.Trim());
+                SQLiteCommand sqlUpdateCmd = new SQLiteCommand(strSql, DataBase.con);
+                sqlUpdateCmd.Parameters.AddWithValue("@PlantId", txtPlantId.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@GivenName", txtCommonName.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@BotanicalName", txtBotanicalName.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@Height", txtHeight.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@Width", txtWidth.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@Type", txtType.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@Description", txtDescription.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@SunRequirements", txtSunRequirements.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@OngoingCare", txtOngoingCare.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@WebSiteInfo", txtWebSite.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@SeasonToPlant", txtSeasonToPlant.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@SeedCatalogueDetails", txtSeedCatalogueDetails.Text.Trim());
+                sqlUpdateCmd.Parameters.AddWithValue("@WhereFrom", txtWhereFrom.Text.Trim());
 
                 try
                 {
-                    sqlInsertCmd.ExecuteNonQuery();
+                    sqlUpdateCmd.ExecuteNonQuery();
 
                 }
                 catch (Exception ex)
@@ -421,7 +417,7 @@ namespace SimpleGarden
 
                     throw new Exception(ex.Message);
                 }
-                sqlInsertCmd.Dispose();
+                sqlUpdateCmd.Dispose();
             }
             rowCountCmd.Dispose();
 
@@ -491,12 +487,12 @@ namespace SimpleGarden
         /// </summary>
         private void DisplayAPlant(string passPlant)
         {
-            SQLiteCommand rowCountCmd = DataBase.con.CreateCommand();
+            SQLiteCommand plantCmd = DataBase.con.CreateCommand();
             SQLiteDataReader sqlDataReader;
-            rowCountCmd.CommandText = "SELECT * FROM Plants where PlantId = @PlantId";
-            rowCountCmd.Parameters.AddWithValue("@PlantId", passPlant.Trim());
-            sqlDataReader = rowCountCmd.ExecuteReader();
-            string imageName = "";
+            plantCmd.CommandText = "SELECT * FROM Plants where PlantId = @PlantId";
+            plantCmd.Parameters.AddWithValue("@PlantId", passPlant.Trim());
+            sqlDataReader = plantCmd.ExecuteReader();
+            string pictureNo = "";
             while (sqlDataReader.Read())
             {
 
@@ -523,8 +519,8 @@ namespace SimpleGarden
                 }
                 else // labelpicture" 
                 {
-                    imageName = sqlDataReader["LabelPictureFrontId"].ToString();
-                    LoadImagesToScreen(imageName, ref picFront);
+                    pictureNo = sqlDataReader["LabelPictureFrontId"].ToString();
+                    LoadImagesToScreen(pictureNo, ref picFront);
 
                 }
                 if (sqlDataReader["LabelPictureBackId"].ToString() == "")// No Picture
@@ -533,8 +529,8 @@ namespace SimpleGarden
                 }
                 else // labelpicture" 
                 {
-                    imageName = sqlDataReader["LabelPictureBackId"].ToString();
-                    LoadImagesToScreen(imageName, ref picBack);
+                    pictureNo = sqlDataReader["LabelPictureBackId"].ToString();
+                    LoadImagesToScreen(pictureNo, ref picBack);
 
                 }
                 if (sqlDataReader["LabelPictureOtherId"].ToString() == "")// No Picture
@@ -543,8 +539,8 @@ namespace SimpleGarden
                 }
                 else // labelpicture" 
                 {
-                    imageName = sqlDataReader["LabelPictureOtherId"].ToString();
-                    LoadImagesToScreen(imageName, ref picOther);
+                    pictureNo = sqlDataReader["LabelPictureOtherId"].ToString();
+                    LoadImagesToScreen(pictureNo, ref picOther);
 
                 }
 
@@ -553,8 +549,7 @@ namespace SimpleGarden
 
             }
             sqlDataReader.Close();
-            rowCountCmd.Dispose();
-            rowCountCmd.Dispose();
+            plantCmd.Dispose();
         }
         /// <summary>
         /// Loads one stored picture into the given box. The plant is taken from txtPlantId.Text and
@@ -562,11 +557,11 @@ namespace SimpleGarden
         /// </summary>
         private void LoadImagesToScreen(string passNumber, ref PictureBox passPictureBox)
         {
-            SQLiteCommand rowCountCmd = DataBase.con.CreateCommand();
-            rowCountCmd.CommandText = "SELECT Picture FROM PlantPictures where (PlantId = @PlantId and PictureNo = @PictureNo)";
-            rowCountCmd.Parameters.AddWithValue("@PlantId", txtPlantId.Text.Trim());
-            rowCountCmd.Parameters.AddWithValue("@PictureNo", passNumber);
-            byte[] bytImage = (byte[])rowCountCmd.ExecuteScalar();
+            SQLiteCommand pictureCmd = DataBase.con.CreateCommand();
+            pictureCmd.CommandText = "SELECT Picture FROM PlantPictures where (PlantId = @PlantId and PictureNo = @PictureNo)";
+            pictureCmd.Parameters.AddWithValue("@PlantId", txtPlantId.Text.Trim());
+            pictureCmd.Parameters.AddWithValue("@PictureNo", passNumber);
+            byte[] bytImage = (byte[])pictureCmd.ExecuteScalar();
 
             if (bytImage == null || bytImage.Length == 0)
             {
@@ -576,14 +571,11 @@ namespace SimpleGarden
             {
                 LoadImageFromDb(bytImage, ref passPictureBox);
             }
-            rowCountCmd.Dispose();
+            pictureCmd.Dispose();
         }
         private void LoadImageFromDb(Byte[] passBytes, ref PictureBox passImageDestination)
         {
-            byte[] byteImage = passBytes;
-
-
-            passImageDestination.Image = this.ByteToImage(byteImage);
+            passImageDestination.Image = this.ByteToImage(passBytes);
 
         }
         /// <summary>
@@ -686,11 +678,10 @@ namespace SimpleGarden
             byte[] byteImage = this.Image2Byte(passImage);
 
 
-            SQLiteCommand userCmd = DataBase.con.CreateCommand();
-            String sqliteCommand = "Insert INTO PlantPictures (PlantId, PictureNo, Picture)  VALUES (@PlantId, @PictureNo, @0 )";
+            String insertSql = "Insert INTO PlantPictures (PlantId, PictureNo, Picture)  VALUES (@PlantId, @PictureNo, @0 )";
             SQLiteParameter saveParm = new SQLiteParameter("@0", System.Data.DbType.Binary);
             saveParm.Value = byteImage;
-            SQLiteCommand sqlInsertCmd = new SQLiteCommand(sqliteCommand, DataBase.con);
+            SQLiteCommand sqlInsertCmd = new SQLiteCommand(insertSql, DataBase.con);
             sqlInsertCmd.Parameters.AddWithValue("@PlantId", this.txtPlantId.Text);
             sqlInsertCmd.Parameters.AddWithValue("@PictureNo", passNumber);
             sqlInsertCmd.Parameters.Add(saveParm);
@@ -704,7 +695,6 @@ namespace SimpleGarden
                 MessageBox.Show("Error detected adding new plant picture. Error = " + ex.Message);
             }
             sqlInsertCmd.Dispose();
-            userCmd.Dispose();
 
         }
         /// <summary>
@@ -861,7 +851,7 @@ namespace SimpleGarden
         private void printDocument_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
 
-            e.Graphics.DrawImage((Image)memoryImage, 0, 0);
+            e.Graphics.DrawImage(memoryImage, 0, 0);
         }
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
@@ -888,8 +878,7 @@ namespace SimpleGarden
         private void printScreenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             printDocument.DefaultPageSettings.Landscape = true;
-            Form frm = (Form)this;
-            memoryImage = GeneralModules.CaptureScreen(frm);
+            memoryImage = GeneralModules.CaptureScreen(this);
 
             printDocument.Print();
         }
@@ -973,7 +962,7 @@ namespace SimpleGarden
 
                 if (e.Data.GetDataPresent(DataFormats.FileDrop) && (tempExt.ToUpper() == "PNG" || tempExt.ToUpper() == "JPG"))
                 {
-                    // Allow only jped or png files
+                    // Allow only jpeg or png files
                     e.Effect = DragDropEffects.Copy;
                 }
 
@@ -1002,7 +991,7 @@ namespace SimpleGarden
 
                 if (e.Data.GetDataPresent(DataFormats.FileDrop) && (tempExt.ToUpper() == "PNG" || tempExt.ToUpper() == "JPG"))
                 {
-                    // Allow only jped or png files
+                    // Allow only jpeg or png files
                     e.Effect = DragDropEffects.Copy;
                 }
 
@@ -1052,7 +1041,7 @@ namespace SimpleGarden
 
                 if (e.Data.GetDataPresent(DataFormats.FileDrop) && (tempExt.ToUpper() == "PNG" || tempExt.ToUpper() == "JPG"))
                 {
-                    // Allow only jped or png files
+                    // Allow only jpeg or png files
                     e.Effect = DragDropEffects.Copy;
                 }
 
@@ -1115,9 +1104,7 @@ namespace SimpleGarden
                 item.BackColor = System.Drawing.SystemColors.Highlight;
                 item.ForeColor = System.Drawing.SystemColors.HighlightText;
                 lastSelectedItem = item;
-                string tempText = item.Text.ToString();
                 string tempPlantId = item.SubItems[1].Text;
-                string tempPlant = item.SubItems[2].Text;
                 this.txtPlantId.Text = tempPlantId.Trim();
                 this.DisplayAPlant(this.txtPlantId.Text);
 
@@ -1161,9 +1148,9 @@ namespace SimpleGarden
                 return;
             }
             picHover.Visible = true;
-            if (item.SubItems[1].Text.ToString() != null)
+            if (item.SubItems[1].Text != null)
             {
-                string tempPlantId = item.SubItems[1].Text.ToString();
+                string tempPlantId = item.SubItems[1].Text;
                 if (lastHoverSelectedItem != null)
                 {
                     // Reset the last selected item
@@ -1176,10 +1163,10 @@ namespace SimpleGarden
                 lastHoverSelectedItem = item;
                 // -------- show picture ---------------------------------------------
                 SQLiteDataReader sqlDataReader;
-                SQLiteCommand rowCountCmd = DataBase.con.CreateCommand();
-                rowCountCmd.CommandText = "SELECT * FROM Plants where PlantId = @PlantId";
-                rowCountCmd.Parameters.AddWithValue("@PlantId", tempPlantId.Trim());
-                sqlDataReader = rowCountCmd.ExecuteReader();
+                SQLiteCommand plantCmd = DataBase.con.CreateCommand();
+                plantCmd.CommandText = "SELECT * FROM Plants where PlantId = @PlantId";
+                plantCmd.Parameters.AddWithValue("@PlantId", tempPlantId.Trim());
+                sqlDataReader = plantCmd.ExecuteReader();
 
                 while (sqlDataReader.Read())
                 {
@@ -1187,10 +1174,10 @@ namespace SimpleGarden
                     if (sqlDataReader["LabelPictureFrontId"].ToString() != "")                    // Picture 
 
                     {
-                        SQLiteCommand rowCountCmd1 = DataBase.con.CreateCommand();
-                        rowCountCmd1.CommandText = "SELECT Picture FROM PlantPictures where (PlantId = @PlantId and PictureNo = 0)";
-                        rowCountCmd1.Parameters.AddWithValue("@PlantId", tempPlantId.Trim());
-                        byte[] bytImage = (byte[])rowCountCmd1.ExecuteScalar();
+                        SQLiteCommand pictureCmd = DataBase.con.CreateCommand();
+                        pictureCmd.CommandText = "SELECT Picture FROM PlantPictures where (PlantId = @PlantId and PictureNo = 0)";
+                        pictureCmd.Parameters.AddWithValue("@PlantId", tempPlantId.Trim());
+                        byte[] bytImage = (byte[])pictureCmd.ExecuteScalar();
 
                         if (bytImage == null || bytImage.Length == 0)
                         {
@@ -1200,7 +1187,7 @@ namespace SimpleGarden
                         {
                             LoadImageFromDb(bytImage, ref picHover);
                         }
-                        rowCountCmd1.Dispose();
+                        pictureCmd.Dispose();
 
                     }
                     else
@@ -1210,8 +1197,7 @@ namespace SimpleGarden
 
                 }
                 sqlDataReader.Close();
-                rowCountCmd.Dispose();
-                rowCountCmd.Dispose();
+                plantCmd.Dispose();
             }
         }
     }
