@@ -28,7 +28,7 @@ namespace SimpleGarden
 		private Button btnUpdate;
 		private Button btnDelete;
 		private Button btnExit;
-		private PictureBox picMenu;
+		private PictureBox picProperty;
 		private OpenFileDialog ofd1;
 		private Label lblId;
 		private TextBox txtId;
@@ -55,25 +55,25 @@ namespace SimpleGarden
 				{
 					Image monoChrome = ByteToImage(File.ReadAllBytes(ofd1.FileName));
 					// The image is passed by ref, so RotateImage can swap in a different Image.
-					// picMenu shows whatever comes back.
+					// picProperty shows whatever comes back.
 					GeneralModules.RotateImage(ref monoChrome);
-					picMenu.Image = monoChrome;
+					picProperty.Image = monoChrome;
 					// The picture is written at once against txtId. If that row is not saved yet,
 					// the update matches no row, and SaveProperty writes the picture again after
 					// the row exists.
-					this.AddMenuPicture(picMenu.Image);
+					this.AddPropertyPicture(picProperty.Image);
 				}
 			}
 		}
 
 		/// <summary>
-		/// This only changes the screen. The stored picture changes only when AddMenuPicture runs.
+		/// This only changes the screen. The stored picture changes only when AddPropertyPicture runs.
 		/// </summary>
 		private void btnClearPicture_Click(object sender, EventArgs e)
 		{
-			picMenu.Image = null;
-			picMenu.BackgroundImage = null;
-			picMenu.InitialImage = null;
+			picProperty.Image = null;
+			picProperty.BackgroundImage = null;
+			picProperty.InitialImage = null;
 		}
 
 		/// <summary>
@@ -126,12 +126,12 @@ namespace SimpleGarden
 			txtAddress.Text = "";
 			txtSuburb.Text = "";
 			txtOther.Text = "";
-			picMenu.Image = null;
+			picProperty.Image = null;
 			cboProperty.Text = "";
-			this.ShowUpdatedBedList();
+			this.ShowUpdatedPropertyList();
 		}
 
-		private void ShowUpdatedBedList()
+		private void ShowUpdatedPropertyList()
 		{
 			{
 				System.Data.SQLite.SQLiteDataReader rdr3;
@@ -226,7 +226,7 @@ namespace SimpleGarden
 			}
 			sqlCmd3.Dispose();
 			// Runs after the insert or update so that the Picture update finds the row.
-			this.AddMenuPicture(picMenu.Image);
+			this.AddPropertyPicture(picProperty.Image);
 		}
 
 		private void btnAdd_Click(object sender, EventArgs e)
@@ -254,7 +254,7 @@ namespace SimpleGarden
 			SendKeys.Send("{TAB}");
 		}
 
-		private void AddMenuPicture(Image passImage)
+		private void AddPropertyPicture(Image passImage)
 		{
 			byte[] bytePassPicture = Image2Byte(passImage);
 
@@ -304,7 +304,7 @@ namespace SimpleGarden
 				txtSuburb.Text = rdr3["Suburb"].ToString();
 				txtOther.Text = rdr3["Other"].ToString();
 				// The picture is read by a second query on the same id.
-				this.LoadImagesToScreen(ref picMenu);
+				this.LoadImagesToScreen(ref picProperty);
 			}
 			rdr3.Close();
 			sqlCmd3.Dispose();
@@ -362,8 +362,8 @@ namespace SimpleGarden
 		private void frmProperty_Load(object sender, EventArgs e)
 		{
 			// Dropping onto the picture box works only because AllowDrop is set here.
-			this.picMenu.AllowDrop = true;
-			ShowUpdatedBedList();
+			this.picProperty.AllowDrop = true;
+			ShowUpdatedPropertyList();
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
@@ -437,7 +437,7 @@ namespace SimpleGarden
 			this.ClearScreenContents();
 		}
 
-		private void picMenu_DragDrop(object sender, DragEventArgs e)
+		private void picProperty_DragDrop(object sender, DragEventArgs e)
 		{
 			// A drop changes only the screen. The file is not rotated and not stored until
 			// SaveProperty runs.
@@ -450,7 +450,7 @@ namespace SimpleGarden
 
 				try
 				{
-					picMenu.Image = ByteToImage(File.ReadAllBytes(strDataDropped));
+					picProperty.Image = ByteToImage(File.ReadAllBytes(strDataDropped));
 				}
 				catch (Exception ex)
 				{
@@ -460,7 +460,7 @@ namespace SimpleGarden
 			}
 		}
 
-		private void picMenu_DragOver(object sender, DragEventArgs e)
+		private void picProperty_DragOver(object sender, DragEventArgs e)
 		{
 			string Ext = "";
 
@@ -488,13 +488,13 @@ namespace SimpleGarden
 			}
 		}
 
-		private void picMenu_Click(object sender, EventArgs e)
+		private void picProperty_Click(object sender, EventArgs e)
 		{
 			// The options dialog opens only while a property is loaded.
 			if (txtId.Text.Trim() != "")
 			{
 				var status = "";
-				frmImageOptions picForm = new frmImageOptions(picMenu);
+				frmImageOptions picForm = new frmImageOptions(picProperty);
 				picForm.ShowDialog();
 				status = picForm.Status;
 			}
@@ -524,13 +524,13 @@ namespace SimpleGarden
 			btnUpdate = new Button();
 			btnDelete = new Button();
 			btnExit = new Button();
-			picMenu = new PictureBox();
+			picProperty = new PictureBox();
 			ofd1 = new OpenFileDialog();
 			lblId = new Label();
 			txtId = new TextBox();
 			label5 = new Label();
 			label6 = new Label();
-			((System.ComponentModel.ISupportInitialize)picMenu).BeginInit();
+			((System.ComponentModel.ISupportInitialize)picProperty).BeginInit();
 			SuspendLayout();
 
             label1.AutoSize = true;
@@ -604,18 +604,18 @@ namespace SimpleGarden
             btnExit.Text = "Exit";
             btnExit.UseVisualStyleBackColor = true;
             btnExit.Click += new EventHandler(btnExit_Click);
-            picMenu.BackgroundImageLayout = ImageLayout.Zoom;
-            picMenu.BorderStyle = BorderStyle.FixedSingle;
-            picMenu.InitialImage = null;
-            picMenu.Location = new Point(153, 215);
-            picMenu.Name = "picMenu";
-            picMenu.Size = new Size(370, 268);
-            picMenu.SizeMode = PictureBoxSizeMode.Zoom;
-            picMenu.TabIndex = 14;
-            picMenu.TabStop = false;
-            picMenu.Click += new EventHandler(picMenu_Click);
-            picMenu.DragDrop += new DragEventHandler(picMenu_DragDrop);
-            picMenu.DragOver += new DragEventHandler(picMenu_DragOver);
+            picProperty.BackgroundImageLayout = ImageLayout.Zoom;
+            picProperty.BorderStyle = BorderStyle.FixedSingle;
+            picProperty.InitialImage = null;
+            picProperty.Location = new Point(153, 215);
+            picProperty.Name = "picProperty";
+            picProperty.Size = new Size(370, 268);
+            picProperty.SizeMode = PictureBoxSizeMode.Zoom;
+            picProperty.TabIndex = 14;
+            picProperty.TabStop = false;
+            picProperty.Click += new EventHandler(picProperty_Click);
+            picProperty.DragDrop += new DragEventHandler(picProperty_DragDrop);
+            picProperty.DragOver += new DragEventHandler(picProperty_DragOver);
             ofd1.FileName = "openFileDialog1";
             lblId.AutoSize = true;
             lblId.Location = new Point(597, 48);
@@ -647,7 +647,7 @@ namespace SimpleGarden
             Controls.Add(label6);
             Controls.Add(lblId);
             Controls.Add(txtId);
-            Controls.Add(picMenu);
+            Controls.Add(picProperty);
             Controls.Add(btnExit);
             Controls.Add(btnDelete);
             Controls.Add(btnUpdate);
@@ -664,7 +664,7 @@ namespace SimpleGarden
             StartPosition = FormStartPosition.CenterScreen;
             base.Text = "frmProperty";
 			base.Load += new EventHandler(frmProperty_Load);
-			((System.ComponentModel.ISupportInitialize)picMenu).EndInit();
+			((System.ComponentModel.ISupportInitialize)picProperty).EndInit();
 			ResumeLayout(false);
 			PerformLayout();
 

@@ -18,7 +18,7 @@ namespace SimpleGarden.Tests
                 Ui.Type(screen, "txtAddress", "5 Oak Road");
                 Ui.Type(screen, "txtSuburb", "Hillside");
                 Ui.Type(screen, "txtOther", "Grandma's");
-                Ui.Get<PictureBox>(screen, "picMenu").Image = new Bitmap(50, 30);
+                Ui.Get<PictureBox>(screen, "picProperty").Image = new Bitmap(50, 30);
                 Ui.Click(screen, "btnUpdate");
                 Assert.Equal(2, Ui.Get<ComboBox>(screen, "cboProperty").Items.Count);
                 Ui.Click(screen, "btnExit");
@@ -39,11 +39,11 @@ namespace SimpleGarden.Tests
             frmProperty screen = Ui.Show(new frmProperty());
             Ui.Get<ComboBox>(screen, "cboProperty").SelectedIndex = 0;
             Assert.Equal("12 Wattle Street", Ui.Get<TextBox>(screen, "txtAddress").Text);
-            Assert.Equal(new Size(40, 20), Ui.Get<PictureBox>(screen, "picMenu").Image.Size);
+            Assert.Equal(new Size(40, 20), Ui.Get<PictureBox>(screen, "picProperty").Image.Size);
 
             Ui.Type(screen, "txtSuburb", " Greenvale North ");
             Ui.When<frmImageOptions>(options => Ui.Click(options, "btnRotate"));
-            Ui.Call(screen, "picMenu_Click");
+            Ui.Call(screen, "picProperty_Click");
             Assert.Equal(new Size(40, 20), Ui.StoredPicture("SELECT Picture FROM Properties").Size);
             Ui.Click(screen, "btnUpdate");
 
