@@ -53,11 +53,11 @@ namespace SimpleGarden
 				ofd1.FileName = "";
 				if (ofd1.ShowDialog() == DialogResult.OK)
 				{
-					Image monoChrome = ByteToImage(File.ReadAllBytes(ofd1.FileName));
+					Image image = ByteToImage(File.ReadAllBytes(ofd1.FileName));
 					// The image is passed by ref, so RotateImage can swap in a different Image.
 					// picProperty shows whatever comes back.
-					GeneralModules.RotateImage(ref monoChrome);
-					picProperty.Image = monoChrome;
+					GeneralModules.RotateImage(ref image);
+					picProperty.Image = image;
 					// The picture is written at once against txtId. If that row is not saved yet,
 					// the update matches no row, and SaveProperty writes the picture again after
 					// the row exists.
@@ -134,38 +134,37 @@ namespace SimpleGarden
 		private void ShowUpdatedPropertyList()
 		{
 			{
-				System.Data.SQLite.SQLiteDataReader rdr3;
+				System.Data.SQLite.SQLiteDataReader reader;
 
-				SQLiteCommand sqlCmd3 = DataBase.con.CreateCommand();
-				sqlCmd3.CommandText = "SELECT * FROM Properties";
-				rdr3 = sqlCmd3.ExecuteReader();
+				SQLiteCommand sqlCmd = DataBase.con.CreateCommand();
+				sqlCmd.CommandText = "SELECT * FROM Properties";
+				reader = sqlCmd.ExecuteReader();
 
-				string intPropertyId;
+				string propertyId;
 				string address;
 				string suburb;
 				// Cleared before refilling so that repeated calls do not duplicate entries.
 				this.cboProperty.Items.Clear();
-				while (rdr3.Read())
+				while (reader.Read())
 				{
-					intPropertyId = rdr3["PropertyId"].ToString();
+					propertyId = reader["PropertyId"].ToString();
 
-					address = rdr3["Address"].ToString();
-					suburb = rdr3["Suburb"].ToString();
+					address = reader["Address"].ToString();
+					suburb = reader["Suburb"].ToString();
 
 					// The id must stay first and be followed by a space, because
 					// cboProperty_SelectedIndexChanged splits on spaces to get it back. For
 					// example, "12 5 Oak St Northside" gives "12".
-					cboProperty.Items.Add(intPropertyId + ' ' + address + ' ' + suburb);
+					cboProperty.Items.Add(propertyId + ' ' + address + ' ' + suburb);
 				}
 
-				rdr3.Close();
-				sqlCmd3.Dispose();
+				reader.Close();
+				sqlCmd.Dispose();
 			}
 		}
 
 		private void SaveProperty()
 		{
-			string homeDir = System.IO.Directory.GetCurrentDirectory();
 			// Apostrophes become backticks. The text is written back to the boxes, so the screen
 			// shows what gets stored.
 			txtAddress.Text = txtAddress.Text.Replace("'", "`");
@@ -173,11 +172,11 @@ namespace SimpleGarden
 			txtOther.Text = txtOther.Text.Replace("'", "`");
 
 			//Check if record exists, if not we need to add
-			SQLiteCommand sqlCmd3 = DataBase.con.CreateCommand();
+			SQLiteCommand countCmd = DataBase.con.CreateCommand();
 			// int.Parse throws on non-numeric text. txtId is disabled, so only Add or a combo pick
 			// fills it.
-			sqlCmd3.CommandText = "SELECT count(*) FROM Properties where PropertyId = " + int.Parse(txtId.Text.Trim());
-			int checkExists = System.Convert.ToInt32(sqlCmd3.ExecuteScalar());
+			countCmd.CommandText = "SELECT count(*) FROM Properties where PropertyId = " + int.Parse(txtId.Text.Trim());
+			int checkExists = System.Convert.ToInt32(countCmd.ExecuteScalar());
 			// A count of 0 means insert, and anything else means update. The insert stores the
 			// text untrimmed, while the update trims it.
 			if (checkExists == 0)
@@ -196,7 +195,7 @@ namespace SimpleGarden
 				catch (Exception)
 				{
 					cmd.Dispose();
-					sqlCmd3.Dispose();
+					countCmd.Dispose();
 					throw;
 				}
 
@@ -218,35 +217,35 @@ namespace SimpleGarden
 				catch (Exception)
 				{
 					cmd.Dispose();
-					sqlCmd3.Dispose();
+					countCmd.Dispose();
 					throw;
 				}
 
 				cmd.Dispose();
 			}
-			sqlCmd3.Dispose();
+			countCmd.Dispose();
 			// Runs after the insert or update so that the Picture update finds the row.
 			this.AddPropertyPicture(picProperty.Image);
 		}
 
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			System.Data.SQLite.SQLiteDataReader rdr3;
+			System.Data.SQLite.SQLiteDataReader reader;
 
-			SQLiteCommand sqlCmd3 = DataBase.con.CreateCommand();
+			SQLiteCommand sqlCmd = DataBase.con.CreateCommand();
 			// Sorted descending, so the first row read is the highest id, and the loop stops after
 			// it.
-			sqlCmd3.CommandText = "SELECT PropertyId FROM Properties Order By PropertyId Desc";
-			rdr3 = sqlCmd3.ExecuteReader();
+			sqlCmd.CommandText = "SELECT PropertyId FROM Properties Order By PropertyId Desc";
+			reader = sqlCmd.ExecuteReader();
 
-			while (rdr3.Read())
+			while (reader.Read())
 			{
-				this.NextPropertyId = int.Parse(rdr3["PropertyId"].ToString());
+				this.NextPropertyId = int.Parse(reader["PropertyId"].ToString());
 				break;
 			}
 
-			rdr3.Close();
-			sqlCmd3.Dispose();
+			reader.Close();
+			sqlCmd.Dispose();
 			this.NextPropertyId = this.NextPropertyId + 1;
 			txtId.Text = this.NextPropertyId.ToString();
 			// btnAdd has TabIndex 1 and txtAddress has 2, so this moves focus into the address
@@ -258,23 +257,21 @@ namespace SimpleGarden
 		{
 			byte[] bytePassPicture = Image2Byte(passImage);
 
-			SQLiteCommand sqlCmd5 = DataBase.con.CreateCommand();
-			string UpSql5 = "Update Properties set Picture = @0 where PropertyId = @PropertyId";
+			string updateSql = "Update Properties set Picture = @0 where PropertyId = @PropertyId";
 			SQLiteParameter param = new SQLiteParameter("@0", DbType.Binary);
 			param.Value = bytePassPicture;
-			SQLiteCommand cmd = new SQLiteCommand(UpSql5, DataBase.con);
+			SQLiteCommand cmd = new SQLiteCommand(updateSql, DataBase.con);
 			cmd.Parameters.Add(param);
 			cmd.Parameters.AddWithValue("@PropertyId", txtId.Text);
 			try
 			{
 				cmd.ExecuteNonQuery();
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBox.Show("Error detected adding new bed picture. Error = " + ex2.Message);
+				MessageBox.Show("Error detected adding new bed picture. Error = " + ex.Message);
 			}
 
-			sqlCmd5.Dispose();
 			cmd.Dispose();
 		}
 
@@ -286,37 +283,37 @@ namespace SimpleGarden
 			if (intPos <= cboProperty.Items.Count - 1 && intPos > -1)
 			{
 				string passProperty = cboProperty.Items[intPos].ToString();
-				string[] readText = passProperty.Split(' ');
+				string[] parts = passProperty.Split(' ');
 
-				txtId.Text = readText[0];
+				txtId.Text = parts[0];
 				this.DisplayProperty();
 			}
 		}
 		private void DisplayProperty()
 		{
-			SQLiteCommand sqlCmd3 = DataBase.con.CreateCommand();
-			sqlCmd3.CommandText = "SELECT * FROM Properties where PropertyId = @PropertyId";
-			sqlCmd3.Parameters.AddWithValue("@PropertyId", txtId.Text.Trim());
-			SQLiteDataReader rdr3 = sqlCmd3.ExecuteReader();
-			while (rdr3.Read())
+			SQLiteCommand sqlCmd = DataBase.con.CreateCommand();
+			sqlCmd.CommandText = "SELECT * FROM Properties where PropertyId = @PropertyId";
+			sqlCmd.Parameters.AddWithValue("@PropertyId", txtId.Text.Trim());
+			SQLiteDataReader reader = sqlCmd.ExecuteReader();
+			while (reader.Read())
 			{
-				txtAddress.Text = rdr3["Address"].ToString();
-				txtSuburb.Text = rdr3["Suburb"].ToString();
-				txtOther.Text = rdr3["Other"].ToString();
+				txtAddress.Text = reader["Address"].ToString();
+				txtSuburb.Text = reader["Suburb"].ToString();
+				txtOther.Text = reader["Other"].ToString();
 				// The picture is read by a second query on the same id.
 				this.LoadImagesToScreen(ref picProperty);
 			}
-			rdr3.Close();
-			sqlCmd3.Dispose();
+			reader.Close();
+			sqlCmd.Dispose();
 		}
 
 		private void LoadImagesToScreen(ref PictureBox passPictureBox)
 		{
 			//Retrieve image from database
-			SQLiteCommand sqlCmd3 = DataBase.con.CreateCommand();
-			sqlCmd3.CommandText = "SELECT Picture FROM Properties where PropertyId = @PropertyId";
-			sqlCmd3.Parameters.AddWithValue("@PropertyId", txtId.Text.Trim());
-			object QueryResult = sqlCmd3.ExecuteScalar();
+			SQLiteCommand sqlCmd = DataBase.con.CreateCommand();
+			sqlCmd.CommandText = "SELECT Picture FROM Properties where PropertyId = @PropertyId";
+			sqlCmd.Parameters.AddWithValue("@PropertyId", txtId.Text.Trim());
+			object QueryResult = sqlCmd.ExecuteScalar();
 			byte[] bytePic = null;
 			// ExecuteScalar gives null when no row matches and DBNull when the Picture column is
 			// NULL. Both mean no picture.
@@ -335,7 +332,7 @@ namespace SimpleGarden
 				passPictureBox.Image = null;
 			}
 
-			sqlCmd3.Dispose();
+			sqlCmd.Dispose();
 		}
 
 		///<summary>
@@ -346,16 +343,13 @@ namespace SimpleGarden
 			{
 				if (passBytes != null && passBytes.Length != 0)
 				{
-					byte[] passImage = passBytes;
-					passImageDestination.Image = this.ByteToImage(passImage);
+					passImageDestination.Image = this.ByteToImage(passBytes);
 				}
 			}
 		}
 
 		private void btnExit_Click(object sender, EventArgs e)
 		{
-			int kCount;
-			kCount = cboProperty.Items.Count;
 			this.Close();
 		}
 
@@ -370,68 +364,68 @@ namespace SimpleGarden
 		{
 			if (txtId.Text.Trim() != "")
 			{
-				SQLiteCommand sqlCmd2 = DataBase.con.CreateCommand();
-				sqlCmd2.CommandText = "SELECT count(*) FROM Beds where PropertyId = @PropertyId";
-				sqlCmd2.Parameters.AddWithValue("@PropertyId", txtId.Text);
-				int checkExistsItems = System.Convert.ToInt32(sqlCmd2.ExecuteScalar());
+				SQLiteCommand countCmd = DataBase.con.CreateCommand();
+				countCmd.CommandText = "SELECT count(*) FROM Beds where PropertyId = @PropertyId";
+				countCmd.Parameters.AddWithValue("@PropertyId", txtId.Text);
+				int checkExistsItems = System.Convert.ToInt32(countCmd.ExecuteScalar());
 
-				sqlCmd2.Dispose();
+				countCmd.Dispose();
 
-				SQLiteCommand mydeletecommand = DataBase.con.CreateCommand();
-				mydeletecommand.Parameters.AddWithValue("@PropertyId", txtId.Text);
+				SQLiteCommand deleteCmd = DataBase.con.CreateCommand();
+				deleteCmd.Parameters.AddWithValue("@PropertyId", txtId.Text);
 
 				// Bed-related rows are deleted only when Beds has rows for this property. A failed
 				// delete is reported, and the following deletes still run.
 				if (checkExistsItems != 0)
 				{
-					mydeletecommand.CommandText = System.String.Format("DELETE FROM BedPictures WHERE (PropertyId = @PropertyId)");
+					deleteCmd.CommandText = "DELETE FROM BedPictures WHERE (PropertyId = @PropertyId)";
 
 					try
 					{
-						mydeletecommand.ExecuteNonQuery();
+						deleteCmd.ExecuteNonQuery();
 					}
-					catch (Exception e2)
+					catch (Exception ex)
 					{
-						MessageBox.Show("Delete failed from Pictures. Error = " + e2.Message);
+						MessageBox.Show("Delete failed from Pictures. Error = " + ex.Message);
 					}
 
-					mydeletecommand.CommandText = System.String.Format("DELETE FROM BedPictureDots WHERE (PropertyId = @PropertyId)");
-
-					try
-					{
-						mydeletecommand.ExecuteNonQuery();
-					}
-					catch (Exception e3)
-					{
-						MessageBox.Show("Delete failed from Pictures/Dots. Error = " + e3.Message);
-					}
-
-					mydeletecommand.CommandText = System.String.Format("DELETE FROM Beds WHERE (PropertyId = @PropertyId)");
+					deleteCmd.CommandText = "DELETE FROM BedPictureDots WHERE (PropertyId = @PropertyId)";
 
 					try
 					{
-						mydeletecommand.ExecuteNonQuery();
+						deleteCmd.ExecuteNonQuery();
 					}
-					catch (Exception e4)
+					catch (Exception ex)
 					{
-						MessageBox.Show("Delete failed from Bed. Error = " + e4.Message);
+						MessageBox.Show("Delete failed from Pictures/Dots. Error = " + ex.Message);
+					}
+
+					deleteCmd.CommandText = "DELETE FROM Beds WHERE (PropertyId = @PropertyId)";
+
+					try
+					{
+						deleteCmd.ExecuteNonQuery();
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show("Delete failed from Bed. Error = " + ex.Message);
 					}
 				}
 
 				// The Properties row is deleted even if an earlier delete failed.
-				mydeletecommand.CommandText = System.String.Format("DELETE FROM Properties WHERE (PropertyId = @PropertyId)");
+				deleteCmd.CommandText = "DELETE FROM Properties WHERE (PropertyId = @PropertyId)";
 
 				try
 				{
-					mydeletecommand.ExecuteNonQuery();
+					deleteCmd.ExecuteNonQuery();
 				}
-				catch (Exception e5)
+				catch (Exception ex)
 				{
-					MessageBox.Show("Delete failed from Properties. Error = " + e5.Message);
+					MessageBox.Show("Delete failed from Properties. Error = " + ex.Message);
 				}
 
-				mydeletecommand.Dispose();
-				sqlCmd2.Dispose();
+				deleteCmd.Dispose();
+				countCmd.Dispose();
 			}
 			// Runs even when txtId is empty, which refreshes the combo.
 			this.ClearScreenContents();
@@ -493,10 +487,8 @@ namespace SimpleGarden
 			// The options dialog opens only while a property is loaded.
 			if (txtId.Text.Trim() != "")
 			{
-				var status = "";
 				frmImageOptions picForm = new frmImageOptions(picProperty);
 				picForm.ShowDialog();
-				status = picForm.Status;
 			}
 		}
 
