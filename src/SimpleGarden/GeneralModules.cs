@@ -71,24 +71,24 @@ namespace SimpleGarden
          /// </summary>
          public static int ChangeColor( ref Button PassObject, string PassGround)
         {
-            int OFForeColor = 0;
+            int colorArgb = 0;
             ColorDialog ColorSelectionDialog = new ColorDialog();
             ColorSelectionDialog.AllowFullOpen = true;
             ColorSelectionDialog.ShowHelp = true;
 
             if (PassGround == "F")
             {
-                OFForeColor = PassObject.ForeColor.ToArgb();
+                colorArgb = PassObject.ForeColor.ToArgb();
             }
             else
             {
-                OFForeColor = PassObject.BackColor.ToArgb();
+                colorArgb = PassObject.BackColor.ToArgb();
             }
             // The dialog always starts from BackColor, even when editing the foreground.
             ColorSelectionDialog.Color = PassObject.BackColor;
             if (ColorSelectionDialog.ShowDialog() == DialogResult.OK)
             {
-                OFForeColor = ColorSelectionDialog.Color.ToArgb();
+                colorArgb = ColorSelectionDialog.Color.ToArgb();
                 if (PassGround == "F")
                 {
                     PassObject.ForeColor = ColorSelectionDialog.Color;
@@ -99,7 +99,7 @@ namespace SimpleGarden
                 }
             }
             
-            return OFForeColor;
+            return colorArgb;
         }
 
 
@@ -258,7 +258,7 @@ namespace SimpleGarden
                 // column.
                 passList.Columns[0].Width = maxTypeLength * 7; // Type widths
                 passList.Columns[1].Width = maxIdLength * 7;   // Plant Id widths
-                passList.Columns[2].Width = passList.ClientSize.Width - (maxTypeLength + maxIdLength) * 7;   // WGiven Name
+                passList.Columns[2].Width = passList.ClientSize.Width - (maxTypeLength + maxIdLength) * 7;   // Given Name
                 reader.Close();
 
                 
@@ -276,8 +276,8 @@ namespace SimpleGarden
         /// </summary>
         public static void ShowUpdatedPlantList(ref ListView passList)
         {
-            int PassTypeLength = 4;
-            int PassNameLength = 6;
+            int maxTypeLength = 4;
+            int maxIdLength = 6;
             SQLiteCommand cmd = DataBase.con.CreateCommand();
             cmd.CommandText =
                 "SELECT * FROM Plants order by LOWER(Type) ASC, LOWER(PlantId) ASC";
@@ -286,25 +286,25 @@ namespace SimpleGarden
             while (reader.Read())
             {
                 string passType = reader["Type"].ToString();
-                string passName = reader["PlantId"].ToString();
-                string passDescription = reader["GivenName"].ToString();
+                string passPlantId = reader["PlantId"].ToString();
+                string passGivenName = reader["GivenName"].ToString();
                 ListViewItem listx = new ListViewItem(passType);
-                listx.SubItems.Add(passName);
-                listx.SubItems.Add(passDescription);
+                listx.SubItems.Add(passPlantId);
+                listx.SubItems.Add(passGivenName);
                 passList.Items.Add(listx);
-                if (passType.Length > PassTypeLength)
+                if (passType.Length > maxTypeLength)
                 {
-                    PassTypeLength = passType.Length;
+                    maxTypeLength = passType.Length;
                 }
-                if (passName.Length > PassNameLength)
+                if (passPlantId.Length > maxIdLength)
                 {
-                    PassNameLength = passName.Length;
+                    maxIdLength = passPlantId.Length;
                 }
 
             }
-            passList.Columns[0].Width = PassTypeLength * 7; // Type widths
-            passList.Columns[1].Width = PassNameLength * 7;   // Plant Id widths
-            passList.Columns[2].Width = passList.ClientSize.Width - (PassTypeLength + PassNameLength) * 7;   // WGiven Name
+            passList.Columns[0].Width = maxTypeLength * 7; // Type widths
+            passList.Columns[1].Width = maxIdLength * 7;   // Plant Id widths
+            passList.Columns[2].Width = passList.ClientSize.Width - (maxTypeLength + maxIdLength) * 7;   // Given Name
 
             reader.Close();
             cmd.Dispose();
@@ -419,16 +419,16 @@ namespace SimpleGarden
 
             Graphics memoryGraphics = Graphics.FromImage(memoryImage);
 
-            IntPtr dc1 = myGraphics.GetHdc();
+            IntPtr formDc = myGraphics.GetHdc();
 
-            IntPtr dc2 = memoryGraphics.GetHdc();
+            IntPtr memoryDc = memoryGraphics.GetHdc();
 
-            BitBlt(dc2, 0, 0, passForm.ClientRectangle.Width, passForm.ClientRectangle.Height, dc1, 0, 0, 13369376);
+            BitBlt(memoryDc, 0, 0, passForm.ClientRectangle.Width, passForm.ClientRectangle.Height, formDc, 0, 0, (int)CopyPixelOperation.SourceCopy);
 
             // Both device contexts must be released before the Graphics objects are used again.
-            myGraphics.ReleaseHdc(dc1);
+            myGraphics.ReleaseHdc(formDc);
 
-            memoryGraphics.ReleaseHdc(dc2);
+            memoryGraphics.ReleaseHdc(memoryDc);
             myGraphics.Dispose();
             memoryGraphics.Dispose();
 
